@@ -1,0 +1,11 @@
+namespace FENVELOR.Entity
+{
+    /// <summary>
+    /// Pairs a student with their answer file.
+    /// </summary>
+    public class StudentAnswerFile
+    {
+        public virtual string StudentID { get; set; }
+        public virtual string AnswerFile { get; set; }
+    }
+}

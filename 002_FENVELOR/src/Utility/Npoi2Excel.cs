@@ -1,0 +1,91 @@
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using System;
+using System.Data;
+using System.IO;
+
+namespace FENVELOR.Utility
+{
+    public class Npoi2Excel
+    {
+        /// <summary>  
+        /// 读取Excel到DataTable  
+        /// </summary>  
+        /// <param name="excelPath">源Excel文件路径</param>  
+        /// <param name="sheetIndex">工作表序号</param>  
+        /// <returns>结果DataTable</returns>  
+        public static DataTable ImportExcel(string excelPath, int sheetIndex)
+        {
+            IWorkbook hssfworkbook = null;
+            ISheet sheet;
+            DataTable tb = null;
+            try
+            {
+                FileInfo file = new FileInfo(excelPath);
+                if (file.Exists)
+                {
+                    using (FileStream fileStream = file.OpenRead())
+                    {
+                        string extension = file.Extension;
+                        switch (extension)
+                        {
+                            case ".xls":
+                                hssfworkbook = new HSSFWorkbook(fileStream);
+                                break;
+                            case ".xlsx":
+                                hssfworkbook = new XSSFWorkbook(fileStream);
+                                break;
+                            default:
+                                break;
+                        }
+                        fileStream.Close();
+                        if (hssfworkbook != null)
+                        {
+                            sheet = hssfworkbook.GetSheetAt(sheetIndex);
+                            tb = new DataTable();
+                            IRow headerRow = sheet.GetRow(0);
+                            int cellCount = headerRow.LastCellNum;
+                            for (int j = headerRow.FirstCellNum; j < cellCount; j++)
+                            {
+                                DataColumn column = new DataColumn(headerRow.GetCell(j).StringCellValue);
+                                tb.Columns.Add(column);
+                            }
+
+                            for (int i = sheet.FirstRowNum + 1; i <= sheet.LastRowNum; i++)
+                            {
+                                IRow row = sheet.GetRow(i);
+                                DataRow dataRow = tb.NewRow();
+                                for (int j = row.FirstCellNum; j < cellCount; j++)
+                                {
+                                    if (row.GetCell(j) == null)
+                                        dataRow[j] = "";
+                                    else
+                                        dataRow[j] = row.GetCell(j).ToString();
+                                }
+                                tb.Rows.Add(dataRow);
+                            }
+                        }
+                        return tb;
+                    }
+                }
+                else
+                {
+                    return tb;
+                }
+
+            }
+            catch (Exception)
+            {
+                return tb;
+            }
+            finally
+            {
+                if (tb != null)
+                    tb.Dispose();
+                hssfworkbook = null;
+                sheet = null;
+            }
+        }
+    }
+}
