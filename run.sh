@@ -1,0 +1,54 @@
+#!/usr/bin/env bash
+# bash run.sh test  : builds, starts the local services, runs every test
+# bash run.sh start : builds, starts the local services, then the program under Mono (Xvfb when there is no display)
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+ROOT=$(pwd)
+mkdir -p .run
+
+build() {
+    dotnet build FENVELOR.sln -nologo -v q
+    dotnet build stubs/Server/Server.csproj -nologo -v q
+}
+
+# wait_port PORT: waits until something listens on 127.0.0.1:PORT
+wait_port() {
+    for _ in $(seq 1 60); do
+        (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
+        sleep 0.5
+    done
+    echo "nothing listens on port $1" >&2
+    return 1
+}
+
+# Starts each local service that is not running yet; they stop with this script.
+services() {
+    if ! (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
+        dotnet stubs/Server/bin/Debug/net10.0/FENVELOR.Server.dll --urls http://127.0.0.1:5080 > .run/server.log 2>&1 &
+        trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
+        wait_port 5080
+    fi
+}
+
+case "${1:-}" in
+    test)
+        build
+        services
+        if [ -n "${DISPLAY:-}" ]; then
+            dotnet test FENVELOR.sln --no-build
+        else
+            xvfb-run -a dotnet test FENVELOR.sln --no-build
+        fi
+        ;;
+    start)
+        build
+        services
+        cd bin/Debug/net48
+        if [ -n "${DISPLAY:-}" ]; then mono FENVELOR.exe; else xvfb-run -a mono FENVELOR.exe; fi
+        ;;
+    *)
+        echo "usage: bash run.sh test|start" >&2
+        exit 2
+        ;;
+esac
