@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using FENVELOR.Entity;
 using FENVELOR.Profiles;
 using FENVELOR.Resources;
+using DradaNix.Resources;
 using FENVELOR.SchemeHandler;
 using FENVELOR.Utility;
 

@@ -56,7 +56,7 @@ namespace FENVELOR.Utility
             return response;
 
         }
-        public T Execute<T>(RestRequest request, int timeoutSeconds = 0) where T : new()
+        public T Execute<T>(RestRequest request, int timeoutSeconds = 0, bool isErrorToLogin = true) where T : new()
         {
             ArgumentAssert.IsNotNull(request, "request");
             var _restClient = new RestClient(Global.ServerHost);

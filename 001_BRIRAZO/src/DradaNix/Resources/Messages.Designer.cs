@@ -299,6 +299,12 @@ namespace DradaNix.Resources {
             }
         }
         
+        internal static string ScannerMouse_ImageName {
+            get {
+                return ResourceManager.GetString("ScannerMouse_ImageName", resourceCulture);
+            }
+        }
+        
         internal static string ScannerMouse_MouseInstallPath {
             get {
                 return ResourceManager.GetString("ScannerMouse_MouseInstallPath", resourceCulture);
