@@ -6,6 +6,8 @@ using FENVELOR.Server;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
+// The program reads replies with exact property names (JObject["Data"]), so names stay as written.
+builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
 var app = builder.Build();
 var store = new Store(Path.Combine(AppContext.BaseDirectory, "data"));
 foreach (MethodInfo map in typeof(Routes).GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.Name.StartsWith("Map")))
