@@ -97,6 +97,12 @@ namespace FENVELOR.Resources {
             }
         }
         
+        internal static string Teacher_Login {
+            get {
+                return ResourceManager.GetString("Teacher_Login", resourceCulture);
+            }
+        }
+        
         internal static string Teacher_StudentPwd {
             get {
                 return ResourceManager.GetString("Teacher_StudentPwd", resourceCulture);
