@@ -13,6 +13,7 @@ using FENVELOR.Utility;
 
 namespace FENVELOR.Examination
 {
+    using Resources = FENVELOR.Properties.Resources;
     public class FrmExamCreatCard : Form
     {
         private static string Url_ExamCreatCard = "jalrolin://cefsharp/examinationCreatCard.html";

@@ -9,6 +9,7 @@ using FENVELOR.Properties;
 
 namespace FENVELOR.SchemeHandler
 {
+    using Resources = FENVELOR.Properties.Resources;
     
     /// <summary>
     /// Serves embedded pages, scripts, styles, images and fonts to CefSharp for the app's custom
