@@ -32,28 +32,28 @@ namespace FENVELOR.Assignment
         /// <summary>
         /// 作业网页
         /// </summary>
-        private static string Url_Store = "duxue://cefsharp/assignmentStore_list.html";
+        private static string Url_Store = SchemeHandler.SchemeUrl.Url_assignmentStore_list;
         /// <summary>
         /// 批改网页
         /// </summary>
-        private static string Url_Correct = "duxue://cefsharp/assignmentCorrect_list.html";
+        private static string Url_Correct = SchemeHandler.SchemeUrl.Url_assignmentCorrect_list;
         /// <summary>
         /// 历史网页
         /// </summary>
-        private static string Url_History = "duxue://cefsharp/assignmentHistory_list.html";
+        private static string Url_History = SchemeHandler.SchemeUrl.Url_assignmentHistory_list;
         /// <summary>
         /// 云平台试卷选择
         /// </summary>
-        private static string Url_CloudReference = "duxue://cefsharp/exam_cloudreference.html";
+        private static string Url_CloudReference = SchemeHandler.SchemeUrl.Url_CloudReference;
         /// <summary>
         /// 答题卡
         /// </summary>
-        private static string Url_Card = "duxue://cefsharp/assignmentNew_Card.html";
+        private static string Url_Card = SchemeHandler.SchemeUrl.Url_Card;
         /// <summary>
         /// 学习资料
         /// </summary>
-        private static string Url_learningMaterials = "duxue://cefsharp/usercenter_learningMaterials.html";
-        private static string Url_wrong_wrongExercise = "duxue://cefsharp/wrong_wrongExercise.html";
+        private static string Url_learningMaterials = SchemeHandler.SchemeUrl.Url_learningMaterials;
+        private static string Url_wrong_wrongExercise = SchemeHandler.SchemeUrl.Url_wrong_wrongExercise;
         #region JS之间相互调用方法
         /// <summary>
         /// Object registered as "dxweb". Its public members can be called from page scripts, and

@@ -9,8 +9,8 @@ namespace FENVELOR.Examination
 {
     public partial class FrmMarking : Form
     {
-        private static string Url_EexamCorrect = @"duxue://cefsharp/examinationCorrect.html";
-        private static string Url_EexamData = @"duxue://cefsharp/educationalData.html";
+        private static string Url_EexamCorrect = SchemeHandler.SchemeUrl.Url_examinationCorrect;
+        private static string Url_EexamData = SchemeHandler.SchemeUrl.Url_educationalData;
         /// <summary>
         /// 用于生成浏览器的空间
         /// </summary>

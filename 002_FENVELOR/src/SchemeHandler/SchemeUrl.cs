@@ -72,7 +72,7 @@ namespace FENVELOR.SchemeHandler
         public const string Url_examinationCard_list = SchemeName + "://cefsharp/examinationCard_list.html";
         public const string Url_examinationCorrect = SchemeName + "://cefsharp/examinationCorrect.html";
 
-        public const string Url_educationalData = SchemeName + "://cefsharp/educationalData.html";
+        public const string Url_educationalData = SchemeName + "://cefsharp/examinationData.html";
         public const string Url_examinationScan = SchemeName + "://cefsharp/examinationScan.html";
         public const string Url_homework_Cardlist = SchemeName + "://cefsharp/homework_Cardlist.html";
 

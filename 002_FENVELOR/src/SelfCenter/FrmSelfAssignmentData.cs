@@ -39,7 +39,7 @@ namespace FENVELOR.SelfCenter
         private System.ComponentModel.IContainer components = null;
         private Panel pnlMain;
 
-        private static String Url_AssignmentData = "duxue://cefsharp/usercenter_myclass_workdate.html";
+        private static String Url_AssignmentData = SchemeHandler.SchemeUrl.Url_usercenter_myclass_workdate;
 
         private void LoadUrl(string url)
         {
