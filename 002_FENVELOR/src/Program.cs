@@ -473,16 +473,6 @@ namespace FENVELOR
             public static float dpiY;
         }
 
-        private static string GetShortcutLocationPath(string shortcutPath)
-        {
-            if (System.IO.File.Exists(shortcutPath))
-            {
-                var shell = new IWshRuntimeLibrary.WshShell();
-                return ((IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortcutPath)).TargetPath;
-            }
-            return "";
-        }
-
         public static void RemoveEvent(Control fc)
         {
             System.ComponentModel.EventHandlerList list = (System.ComponentModel.EventHandlerList)fc.GetType().GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fc, null);// typeof(Control)

@@ -1,7 +1,6 @@
 using BRIRAZO.Utility;
 using CefSharp.WinForms;
 using Newtonsoft.Json;
-using NTwain;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

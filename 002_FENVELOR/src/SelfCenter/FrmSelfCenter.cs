@@ -15,7 +15,6 @@ using FENVELOR.Entity;
 using FENVELOR.Utility;
 using FENVELOR.Resources;
 using Newtonsoft.Json.Linq;
-using msword = Microsoft.Office.Interop.Word;
 
 namespace FENVELOR.SelfCenter
 {

@@ -8,7 +8,6 @@ using FENVELOR.ControlEx;
 using FENVELOR.Manager;
 
 using CCWin.SkinControl;
-using Emgu.CV;
 using CefSharp;
 using CefSharp.WinForms;
 using Newtonsoft.Json;
