@@ -24,8 +24,10 @@ wait_port() {
 
 # Starts each local service that is not running yet; they stop with this script.
 services() {
-    if ! (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
-        dotnet stubs/Server/bin/Debug/net10.0/FENVELOR.Server.dll --urls http://127.0.0.1:5080 > .run/server.log 2>&1 &
+    # a stand-in server of another checkout is replaced by this one's
+    if ! pgrep -f "$ROOT/stubs/Server/bin" > /dev/null; then
+        pkill -f FENVELOR.Server.dll 2>/dev/null && sleep 1 || true
+        dotnet "$ROOT/stubs/Server/bin/Debug/net10.0/FENVELOR.Server.dll" --urls http://127.0.0.1:5080 > .run/server.log 2>&1 &
         trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
         wait_port 5080
     fi
