@@ -22,6 +22,12 @@ wait_port() {
     return 1
 }
 
+# Setup of the Word stand-in (stubs/Office): registers Word's automation object in Mono's registry
+# (/etc/mono/registry), as Word's installer does; RegistryHelper.ExistOffice looks for it.
+office() {
+    csharp -e 'Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Classes\Word.Application\CLSID", "", "{000209FF-0000-0000-C000-000000000046}");'
+}
+
 # Starts each local service that is not running yet; they stop with this script.
 services() {
     if ! (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
@@ -34,6 +40,7 @@ services() {
 case "${1:-}" in
     test)
         build
+        office
         services
         if [ -n "${DISPLAY:-}" ]; then
             dotnet test FENVELOR.sln --no-build
@@ -43,6 +50,7 @@ case "${1:-}" in
         ;;
     start)
         build
+        office
         services
         cd bin/Debug/net48
         if [ -n "${DISPLAY:-}" ]; then mono FENVELOR.exe; else xvfb-run -a mono FENVELOR.exe; fi
