@@ -55,6 +55,12 @@ namespace FENVELOR.Resources {
             }
         }
         
+        internal static string Exam_UpdateCardPages {
+            get {
+                return ResourceManager.GetString("Exam_UpdateCardPages", resourceCulture);
+            }
+        }
+        
         internal static string Storage_GetCloudQuestionToken {
             get {
                 return ResourceManager.GetString("Storage_GetCloudQuestionToken", resourceCulture);

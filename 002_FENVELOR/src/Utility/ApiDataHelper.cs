@@ -1,0 +1,27 @@
+using FENVELOR.Entity;
+using RestSharp;
+
+namespace FENVELOR.Utility
+{
+    /// <summary>
+    /// 服务器数据接口
+    /// </summary>
+    public static class ApiDataHelper
+    {
+        /// <summary>
+        /// 更新答题卡的页数
+        /// </summary>
+        /// <param name="examId">考试ID</param>
+        /// <param name="pageCount">答题卡页数</param>
+        /// <param name="err">失败时服务器的说明</param>
+        public static bool UpdateCardPages(string examId, string pageCount, out string err)
+        {
+            RestRequest request = new RestRequest(FENVELOR.Resources.Resources.Exam_UpdateCardPages, Method.POST);
+            request.AddParameter("ExamID", examId);
+            request.AddParameter("Pages", pageCount);
+            BaseEntity<object> result = RestHelper.Instance.Execute<BaseEntity<object>>(request);
+            err = result.OutputMessage;
+            return result.IsSuccess;
+        }
+    }
+}
