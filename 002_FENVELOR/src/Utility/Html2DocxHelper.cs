@@ -96,8 +96,8 @@ namespace FENVELOR.Utility
                         return flag;
                     }
 
-                    //添加到文档中
-                    mainPart.Document.Body.AppendChild(bodyChunk);
+                    //添加到文档中（在节属性之前，节属性须是正文的最后一项）
+                    mainPart.Document.Body.InsertBefore(bodyChunk, mainPart.Document.Body.GetFirstChild<SectionProperties>());
 
                     #region 生成页眉部分
                     //生成首页页眉
@@ -244,8 +244,8 @@ namespace FENVELOR.Utility
                         return flag;
                     }
 
-                    //添加到文档中
-                    mainPart.Document.Body.AppendChild(bodyChunk);
+                    //添加到文档中（在节属性之前，节属性须是正文的最后一项）
+                    mainPart.Document.Body.InsertBefore(bodyChunk, mainPart.Document.Body.GetFirstChild<SectionProperties>());
                 }
 
                 object includeFootnotes = System.Reflection.Missing.Value;
@@ -420,8 +420,8 @@ namespace FENVELOR.Utility
             SdtContentBlock sdtContentBlock1 = new SdtContentBlock();
 
             Paragraph paragraph1 = new Paragraph();
-            // The page-number table sits inside this centred paragraph, which sits inside a
-            // content-control block.
+            // The page-number table, then this centred paragraph, sit inside a content-control
+            // block.
             paragraph1.Append(new ParagraphProperties(new Justification() { Val = JustificationValues.Center }));
 
             BorderValues borderValues = BorderValues.None;
@@ -430,20 +430,21 @@ namespace FENVELOR.Utility
             // All borders are None, so the footer table is invisible and only arranges three cells
             // across the page. Width 5000 in Pct units means 100% of the text width.
             TableProperties tableProperties = new TableProperties(
+    new Wordprocessing.TableStyle() { Val = "2" },
+    new TableWidth() { Width = "5000", Type = TableWidthUnitValues.Pct },
                 new TableBorders(
                 new TopBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u },
-                new BottomBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u },
                 new LeftBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u },
+                new BottomBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u },
                 new RightBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u },
                 new InsideHorizontalBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u },
                 new InsideVerticalBorder() { Val = new EnumValue<BorderValues>(borderValues), Size = 2u }
 
-            ),
-    new Wordprocessing.TableStyle() { Val = "2" },
-    new TableWidth() { Width = "5000", Type = TableWidthUnitValues.Pct }
+            )
     );
 
             table.Append(tableProperties);
+            table.Append(new TableGrid(new GridColumn(), new GridColumn(), new GridColumn()));
 
             TableRow row = new TableRow();
             // Three cells: left, middle and right.
@@ -536,7 +537,7 @@ namespace FENVELOR.Utility
                 row.Append(cell);
             }
             table.Append(row);
-            paragraph1.Append(table);
+            sdtContentBlock1.Append(table);
             sdtContentBlock1.Append(paragraph1);
             sdtBlock1.Append(sdtContentBlock1);
             footerPart1.Append(sdtBlock1);
@@ -556,16 +557,15 @@ namespace FENVELOR.Utility
                 new HeaderReference() { Type = HeaderFooterValues.Even, Id = Word_Header_Even },
                 new FooterReference() { Type = HeaderFooterValues.Even, Id = Word_Footer_Even },
                 new HeaderReference() { Type = HeaderFooterValues.Default, Id = Word_Header_Default },
-                new FooterReference() { Type = HeaderFooterValues.Default, Id = Word_Footer_Default },
-                new TitlePage());
+                new FooterReference() { Type = HeaderFooterValues.Default, Id = Word_Footer_Default });
 
             PageSize pageSize = new PageSize();
             PageMargin pageMargin = new PageMargin();
             // isHorizontal is always false from here, so the page is always portrait.
             GetPageSetting(paperSize, false, ref pageSize, ref pageMargin);
-            sectionProperties1.Append(pageSize, pageMargin);
+            sectionProperties1.Append(pageSize, pageMargin, new TitlePage());
 
-            Document document = new Document(new Body(new SectionProperties(sectionProperties1)));
+            Document document = new Document(new Body(sectionProperties1));
             return document;
         }
 
