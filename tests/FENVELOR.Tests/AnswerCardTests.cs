@@ -12,7 +12,7 @@ namespace FENVELOR.Tests
             Assert.True(ApiDataHelper.UpdateCardPages("exam-12", "3", out string err), err);
 
             string reply = new WebClient().DownloadString(Global.ServerHost + "api/v1/exam/cardpages?examId=exam-12");
-            Assert.Contains("\"data\":3", reply);
+            Assert.Contains("\"Data\":3", reply);
         }
     }
 }
