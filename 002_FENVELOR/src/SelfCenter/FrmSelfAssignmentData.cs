@@ -5,11 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FENVELOR.Basic;
-using FENVELOR.Enums;
-using FENVELOR.Models;
-using FENVELOR.Service;
-using FENVELOR.SysSet;
 using FENVELOR.Utility;
 
 namespace FENVELOR.SelfCenter

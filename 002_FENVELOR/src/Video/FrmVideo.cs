@@ -7,7 +7,6 @@ using System.IO;
 using FENVELOR.Entity;
 
 using BRIRAZO.Utility;
-using FENVELOR.Manager;
 using CCWin.SkinControl;
 
 namespace FENVELOR.Video

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using FENVELOR.Entity;
 using FENVELOR.Utility;
-using FENVELOR.ControlEx;
-using FENVELOR.Manager;
 
 using CCWin.SkinControl;
 using CefSharp;
