@@ -95,7 +95,7 @@ namespace FENVELOR.Utility
             Uri fileUri = new Uri(string.Format(Config.Azure_FileUrlWithoutToken,
                                                 StorageHelper.storageContainer.SchoolStorageAccount,
                                                 StorageHelper.storageContainer.SchoolContainerName,
-                                                Global.currentTeacher.Teacher, fileName));
+                                                fileName));
 
             return AzureHelper.Instance.DeleteBlobBy(strSASSchool, fileUri);
         }
@@ -134,8 +134,8 @@ namespace FENVELOR.Utility
             {
                 return string.Empty;
             }
-            return string.Format(Config.Azure_FileUrl, StorageHelper.GetCoreStorageSAS(),
-                                                       StorageHelper.storageContainer,
+            return string.Format(Config.Azure_FileUrl, StorageHelper.storageContainer.CoreStorageAccount,
+                                                       StorageHelper.storageContainer.CoreContainerName,
                                                        fileName, personToken);
         }
     }

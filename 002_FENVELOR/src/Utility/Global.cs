@@ -145,7 +145,9 @@ namespace FENVELOR.Utility
             }
         }
         public static string HWDESKEY = "CHANGEME";
-        public static HWStorageInfo HWStorage { get; set; }
+        private static HWStorageInfo _HWStorage;
+        // Filled from the server on first use: the pages read the Pre* addresses before any transfer.
+        public static HWStorageInfo HWStorage { get { if (_HWStorage == null) HuaweiObs.InitHWStorage(); return _HWStorage; } set { _HWStorage = value; } }
 
         public static void InitTempInfo()
         {

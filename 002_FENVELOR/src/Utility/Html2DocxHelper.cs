@@ -842,10 +842,10 @@ namespace FENVELOR.Utility
             sr.Close();
             fs.Close();
             string badPath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
-            // A match runs lazily from the storage host up to the first "racwdl", which covers the
-            // query string. Every match must contain "?", or Substring throws and the whole
+            // A match runs lazily from the school account's blob address up to the first "racwdl", which
+            // covers the query string. Every match must contain "?", or Substring throws and the whole
             // conversion fails.
-            Regex reg = new Regex(@"https://imgstore01.*?racwdl", RegexOptions.IgnoreCase);
+            Regex reg = new Regex(Regex.Escape(string.Format(FENVELOR.Resources.Config.Azure_Host, StorageHelper.storageContainer.SchoolStorageAccount)) + ".*?racwdl", RegexOptions.IgnoreCase);
             foreach (Match item in reg.Matches(htmlText))
             {
                 String findText = item.ToString();

@@ -4,7 +4,6 @@ using Microsoft.WindowsAzure.Storage.Blob;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using FENVELOR.DBHelper;
 using FENVELOR.Resources;
 using FENVELOR.Utility.Azure;
 
@@ -358,7 +357,6 @@ namespace FENVELOR.Utility
             var imgUrl = new Uri(string.Format(Config.Azure_FileUrlWithoutToken,
                 StorageHelper.storageContainer.SchoolStorageAccount,
                 StorageHelper.storageContainer.SchoolContainerName,
-                Global.currentTeacher.Teacher.ID,
                 fileName));
 
             return AzureHelper.Instance.DeleteBlobBy(authStr, imgUrl);

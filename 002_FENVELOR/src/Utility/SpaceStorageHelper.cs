@@ -5,8 +5,6 @@ using System.IO;
 using BRIRAZO.Utility;
 using FENVELOR.Utility.Azure;
 using FENVELOR.Resources;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec;
 namespace FENVELOR.Utility
 {
     class SpaceStorageHelper
@@ -197,7 +195,7 @@ namespace FENVELOR.Utility
             }
             Uri uri = new Uri(string.Format(Config.Azure_FileUrlWithoutToken
                            , StorageHelper.storageContainer.SchoolStorageAccount
-                           , StorageHelper.storageContainer.SchoolContainerName, Global.currentTeacher.Teacher.ID, fileName));
+                           , StorageHelper.storageContainer.SchoolContainerName, fileName));
             return AzureHelper.Instance.DeleteBlobBy(sas, uri);
         }
 
@@ -572,10 +570,11 @@ namespace FENVELOR.Utility
                     }
                     foreach (string oldValue in olddSrc)
                     {
-                        if (oldValue.StartsWith("https://") && oldValue.Contains(".blob.core.chinacloudapi.cn"))
+                        string blobHost = string.Format(Config.Azure_Host, StorageHelper.storageContainer.SchoolStorageAccount);
+                        if (oldValue.StartsWith(blobHost))
                         {
-                            string[] values = oldValue.Split(new string[] { "cn/", "?" }, StringSplitOptions.RemoveEmptyEntries);
-                            content = content.Replace(oldValue, values[1].Substring(values[1].IndexOf('/') + 1));
+                            string[] values = oldValue.Substring(blobHost.Length).Split('?');
+                            content = content.Replace(oldValue, values[0].Substring(values[0].IndexOf('/') + 1));
                             continue;
                         }
                         Stream stream = StringImgHelper.GetSrcStream(oldValue);
@@ -662,10 +661,11 @@ namespace FENVELOR.Utility
                     }
                     foreach (string oldValue in olddSrc)
                     {
-                        if (oldValue.StartsWith("https://") && oldValue.Contains(".blob.core.chinacloudapi.cn"))
+                        string blobHost = string.Format(Config.Azure_Host, StorageHelper.storageContainer.SchoolStorageAccount);
+                        if (oldValue.StartsWith(blobHost))
                         {
-                            string[] values = oldValue.Split(new string[] { "cn/", "?" }, StringSplitOptions.RemoveEmptyEntries);
-                            content = content.Replace(oldValue, values[1].Substring(values[1].IndexOf('/') + 1));
+                            string[] values = oldValue.Substring(blobHost.Length).Split('?');
+                            content = content.Replace(oldValue, values[0].Substring(values[0].IndexOf('/') + 1));
                             continue;
                         }
                         Stream stream = StringImgHelper.GetSrcStream(oldValue);
@@ -859,7 +859,7 @@ namespace FENVELOR.Utility
         /// <returns></returns>
         public string getCloudToken()
         {
-            string endpoint = string.Format("https://{0}.blob.core.chinacloudapi.cn/{1}/"
+            string endpoint = string.Format(Config.Azure_Container + "/"
                                 , StorageHelper.storageContainer.CoreStorageAccount
                                 , StorageHelper.storageContainer.CoreContainerName);
             string sas = StorageHelper.GetCoreStorageSAS();
@@ -872,7 +872,7 @@ namespace FENVELOR.Utility
         /// <returns></returns>
         public  string getSchoolToken()
         {
-            string endpoint = string.Format("https://{0}.blob.core.chinacloudapi.cn/{1}/"
+            string endpoint = string.Format(Config.Azure_Container + "/"
                                 , StorageHelper.storageContainer.SchoolStorageAccount
                                 , StorageHelper.storageContainer.SchoolContainerName);
             string sas = StorageHelper.GetSchoolStorageSAS();
@@ -885,7 +885,7 @@ namespace FENVELOR.Utility
 
         public string getScanToken()
         {
-            string endpoint = string.Format("https://{0}.blob.core.chinacloudapi.cn/{1}/"
+            string endpoint = string.Format(Config.Azure_Container + "/"
                               , StorageHelper.storageContainer.SchoolStorageAccount
                               , StorageHelper.storageContainer.SchoolContainerName);
             string sas = StorageHelper.GetSchoolStorageScan();
