@@ -10,6 +10,7 @@ mkdir -p .run
 build() {
     dotnet build FENVELOR.sln -nologo -v q
     dotnet build stubs/Server/Server.csproj -nologo -v q
+    [ -x stubs/azurite/node_modules/.bin/azurite-blob ] || npm install --prefix stubs/azurite --no-package-lock --no-audit --no-fund --loglevel=error
 }
 
 # wait_port PORT: waits until something listens on 127.0.0.1:PORT
@@ -24,6 +25,11 @@ wait_port() {
 
 # Starts each local service that is not running yet; they stop with this script.
 services() {
+    if ! (exec 3<>/dev/tcp/127.0.0.1/10000) 2>/dev/null; then
+        stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --location .run/azurite --skipApiVersionCheck --loose > .run/azurite.log 2>&1 &
+        trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
+        wait_port 10000
+    fi
     if ! (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
         dotnet stubs/Server/bin/Debug/net10.0/FENVELOR.Server.dll --urls http://127.0.0.1:5080 > .run/server.log 2>&1 &
         trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
