@@ -10,6 +10,7 @@ mkdir -p .run
 build() {
     dotnet build FENVELOR.sln -nologo -v q
     dotnet build stubs/Server/Server.csproj -nologo -v q
+    [ -x stubs/azurite/node_modules/.bin/azurite-blob ] || npm install --prefix stubs/azurite --no-package-lock --no-audit --no-fund --loglevel=error
 }
 
 # wait_port PORT: waits until something listens on 127.0.0.1:PORT
@@ -30,6 +31,11 @@ office() {
 
 # Starts each local service that is not running yet; they stop with this script.
 services() {
+    if ! (exec 3<>/dev/tcp/127.0.0.1/10000) 2>/dev/null; then
+        stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --location .run/azurite --skipApiVersionCheck --loose > .run/azurite.log 2>&1 &
+        trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
+        wait_port 10000
+    fi
     # a stand-in server of another checkout is replaced by this one's
     if ! pgrep -f "$ROOT/stubs/Server/bin" > /dev/null; then
         pkill -f FENVELOR.Server.dll 2>/dev/null && sleep 1 || true
