@@ -6,15 +6,9 @@ using System.Windows.Forms;
 using BRIRAZO.Utility;
 using CefSharp;
 using CefSharp.WinForms;
-using FENVELOR.Assignment;
 using FENVELOR.Entity;
-using FENVELOR.Examination;
-using FENVELOR.Resource;
-using FENVELOR.Scan;
 using FENVELOR.SchemeHandler;
-using FENVELOR.SelfCenter;
 using FENVELOR.Utility;
-using FENVELOR.Wrong;
 using Newtonsoft.Json;
 using RestSharp;
 
@@ -23,13 +17,13 @@ namespace FENVELOR
     /// <summary>
     /// 主窗体：登录、组卷与考试页面，以及各功能窗体的入口
     /// </summary>
-    public class FrmMain : Form
+    public partial class FrmMain : Form
     {
         #region 远程调用
         /// <summary>
         /// 主窗体页面的 "dxweb" 对象
         /// </summary>
-        public class JSInteractionObj
+        public partial class JSInteractionObj
         {
             [JavascriptIgnore]
             public FrmMain m_Owner { get; set; }
@@ -64,22 +58,6 @@ namespace FENVELOR
                 Global.EnterExamCenter = false;
                 return JsonConvert.SerializeObject(Global.examCenterInfo);
             }
-
-            /// <summary>
-            /// 制作答题卡
-            /// </summary>
-            public void dxCreateCard(string examID)
-            {
-                m_Owner.BeginInvoke(new Action(() => new FrmExamCreatCard { examID = examID }.Show(m_Owner)));
-            }
-
-            /// <summary>
-            /// 阅卷（examinationCorrect）或考试数据（examinationData）
-            /// </summary>
-            public void dxMarking(string pageName, string jsonParam)
-            {
-                m_Owner.BeginInvoke(new Action(() => new FrmMarking { PageName = pageName, JsonParam = jsonParam }.Show(m_Owner)));
-            }
         }
         #endregion
 
@@ -95,7 +73,6 @@ namespace FENVELOR
         private readonly List<Button> _moduleButtons = new List<Button>();
         private ChromiumWebBrowser web;
         public JSInteractionObj mInteraction;
-        private MonitorScanImage _monitorScanImage;
 
         public FrmMain()
         {
@@ -107,14 +84,7 @@ namespace FENVELOR
             pnlMain.Dock = DockStyle.Fill;
             Controls.Add(pnlMain);
             Controls.Add(pnlTop);
-            AddModule<FrmScan>("扫描", true);
-            AddModule<FrmResource>("资源", Global.FixedInfo.ShowResource);
-            AddModule<FrmAssignment>("作业", Global.FixedInfo.ShowAssignment);
-            AddModule<FrmWrong>("错题", true);
-            AddButton("组卷", Global.FixedInfo.ShowExam, () => LoadPage(SchemeUrl.Url_exam_cloudquestion));
-            AddButton("考试", Global.FixedInfo.ShowExamination, () => LoadPage(SchemeUrl.Url_examinationStore_list));
-            AddModule<FrmSelfCenter>("个人中心", true);
-            AddModule<FrmSelfVideo>("帮助", true);
+            AddModules();
 
             web = new ChromiumWebBrowser(SchemeUrl.Url_user_loading);
             web.Dock = DockStyle.Fill;
@@ -125,11 +95,7 @@ namespace FENVELOR
 
             Move += (s, e) => MoveModules();
             Resize += (s, e) => MoveModules();
-            Load += (s, e) =>
-            {
-                _monitorScanImage = new MonitorScanImage();
-                ShowLogin(true);
-            };
+            Load += (s, e) => ShowLogin(true);
             // 再次启动程序时激活本窗体
             if (Program.ProgramStarted != null)
             {
@@ -140,6 +106,11 @@ namespace FENVELOR
                 })), null, -1, false);
             }
         }
+
+        /// <summary>
+        /// 功能窗体的按钮（FrmMain.Modules.cs）
+        /// </summary>
+        partial void AddModules();
 
         private Button AddButton(string text, bool visible, Action click)
         {
