@@ -1,5 +1,4 @@
 using BRIRAZO.DB;
-using CSkin;
 using iBoxDB.LocalServer;
 using RestSharp;
 using System;
