@@ -177,7 +177,7 @@ namespace FENVELOR.Space
 
             public string dxChapter(string data)
             {
-                return DBHelper.Instance.JsonChapter(data);
+                return DBHelper.Instance.JsonMTChapter(data);
             }
             public string dxGetLearningStageSubject()
             {
@@ -189,11 +189,11 @@ namespace FENVELOR.Space
                 string learningStageID = j["StageID"].ToString();
                 string subjectID = j["SubjectID"].ToString();
                 string publisherID = j["PublisherID"].ToString();
-                return DBHelper.Instance.JsonTextBook(learningStageID, subjectID, publisherID);
+                return DBHelper.Instance.JsonMTBook(learningStageID + subjectID, publisherID);
             }
-            public string getTextBooks()
+            public string getTextBooks(int stageSubjectID, int versionID)
             {
-                return DBHelper.Instance.JsonTextBookFull();
+                return DBHelper.Instance.JsonMTBookFull(Global.currentTeacher.Teacher.AreaID, stageSubjectID, versionID);
             }
             public string dxGetResourceType(string data)
             {
@@ -274,7 +274,7 @@ namespace FENVELOR.Space
                 Price = Global.currentTeacher.Teacher.Price
             };
             tempInfoResource.LearningStageName = DBHelper.Instance.GetLearningStageName(tempInfoResource.LearningStageID);
-            tempInfoResource.SubjectName = DBHelper.Instance.GetSubjectName(tempInfoResource.SubjectID);
+            tempInfoResource.SubjectName = Global.currentTeacher.Teacher.SubjectName;
 
             tempInfoMy = new TempEntity
             {
