@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using FENVELOR.Entity;
+using FENVELOR.Utility;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace FENVELOR.Tests
+{
+    public class DBHelperTests : IClassFixture<DBHelperTests.Dictionary>
+    {
+        /// <summary>DBHelper.Instance on a new data folder, filled once from the server stand-in.</summary>
+        public class Dictionary
+        {
+            public readonly int FirstRun;
+
+            public Dictionary()
+            {
+                InFolder(NewFolder("dictionary"), () => DBHelper.Instance);
+                FirstRun = UpdateDirection.UpdateBaseData();
+            }
+        }
+
+        private readonly Dictionary dictionary;
+
+        public DBHelperTests(Dictionary dictionary)
+        {
+            this.dictionary = dictionary;
+        }
+
+        /// <summary>An empty folder under the test output, made afresh on each run.</summary>
+        private static string NewFolder(string name)
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dbtests", name);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+            return Directory.CreateDirectory(folder).FullName;
+        }
+
+        /// <summary>DBHelper takes its data folder from the working directory when it is made.</summary>
+        private static T InFolder<T>(string folder, Func<T> make)
+        {
+            string current = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                return make();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+            }
+        }
+
+        [Fact]
+        public void UpdateBaseDataDownloadsOnlyChangedTables()
+        {
+            Assert.Equal(16, dictionary.FirstRun);
+            Assert.Equal(0, UpdateDirection.UpdateBaseData());
+            Assert.Equal(4, JArray.Parse(DBHelper.Instance.JsonStageSubjectAll()).Count);
+        }
+
+        [Fact]
+        public void ChaptersAndBooksOfOneTextbook()
+        {
+            var chapters = JArray.Parse(DBHelper.Instance.JsonMTChapter("3012-1-7A")).Select(c => (string)c["ID"]);
+            Assert.Equal(new[] { "3012-1-7A-1", "3012-1-7A-1-1", "3012-1-7A-1-2", "3012-1-7A-2" }, chapters);
+            var books = JArray.Parse(DBHelper.Instance.JsonMTBookFull(null, 3012, 1)).Select(b => (string)b["ID"]);
+            Assert.Equal(new[] { "3012-1-7A", "3012-1-7B" }, books);
+        }
+
+        [Fact]
+        public void BasketAndSavedLoginSurviveReopening()
+        {
+            Global.currentTeacher = new TeacherLogin { Teacher = new TeacherEntity { ID = "t1" } };
+            string folder = NewFolder("basket");
+            string basket = "{\"LearningStageSubjectID\":\"3012\",\"Name\":\"期中\"}";
+            DBHelper db = InFolder(folder, () => new DBHelper());
+            db.UpdateBasketContent(basket);
+            db.SaveUserInfo(new TeacherLoginInfo { UserName = "zhang", Password = "p1", Autologin = "true", SavePwd = "true" });
+            db.Dispose();
+            db = InFolder(folder, () => new DBHelper());
+            Assert.Equal(basket, db.GetBasketContent("3012"));
+            Assert.Equal("zhang", db.getUserInfo().UserName);
+            db.Dispose();
+        }
+    }
+}
