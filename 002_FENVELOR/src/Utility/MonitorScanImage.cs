@@ -162,6 +162,8 @@ namespace FENVELOR.Utility
                 FileHelper.CopyFileWith(GlobalConfig.ScanImageDirectory, _targetFile);
                 NLogHelper.Info("扫描完成。");
                 ScanHelper.Instance.ScanState = 1;
+                // 识别文字并存入本地扫描库，扫描窗体随后刷新列表
+                DBHelper.Instance.InsertScan(ScanHelper.Instance.getScanInfo(_targetFile));
                 if (!(OnScanImageChanged == null))
                 {
                     OnScanImageChanged(this, _targetFile);
