@@ -61,6 +61,54 @@ namespace FENVELOR.Resources {
             }
         }
         
+        internal static string Scan_AftSearch {
+            get {
+                return ResourceManager.GetString("Scan_AftSearch", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_BoliSearch {
+            get {
+                return ResourceManager.GetString("Scan_BoliSearch", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_Create {
+            get {
+                return ResourceManager.GetString("Scan_Create", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_Depth {
+            get {
+                return ResourceManager.GetString("Scan_Depth", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_DepthBli {
+            get {
+                return ResourceManager.GetString("Scan_DepthBli", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_GetThirdIDs {
+            get {
+                return ResourceManager.GetString("Scan_GetThirdIDs", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_GetThirdQuestion {
+            get {
+                return ResourceManager.GetString("Scan_GetThirdQuestion", resourceCulture);
+            }
+        }
+        
+        internal static string Scan_GetThirdQuestionsTopic {
+            get {
+                return ResourceManager.GetString("Scan_GetThirdQuestionsTopic", resourceCulture);
+            }
+        }
+        
         internal static string Storage_GetCloudQuestionToken {
             get {
                 return ResourceManager.GetString("Storage_GetCloudQuestionToken", resourceCulture);
