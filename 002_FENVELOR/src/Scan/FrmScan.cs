@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FENVELOR.Resources;
+using DradaNix.Resources;
 using FENVELOR.Utility;
 using System.IO;
 using System.Web;
@@ -15,7 +16,6 @@ using CefSharp;
 using Newtonsoft.Json.Linq;
 using FENVELOR.Assignment;
 using FENVELOR.Exam;
-using FENVELOR.Utility.Office;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using CCWin.SkinControl;
@@ -422,7 +422,7 @@ namespace FENVELOR.Scan
             {
                 if (!Global.ExistMouse)
                 {
-                    return JsonConvert.SerializeObject(new i<bool, string, string>(false, "不存在扫描鼠标，不支持扫描图片插入功能。", ""));
+                    return JsonConvert.SerializeObject(new { IsSuccess = false, Message = "不存在扫描鼠标，不支持扫描图片插入功能。", Type = "" });
                 }
                 return ScanHelper.Instance.getScanImageBase64();
             }
@@ -433,7 +433,7 @@ namespace FENVELOR.Scan
             {
                 if (!Global.ExistMouse)
                 {
-                    return JsonConvert.SerializeObject(new i<bool, string, string>(false, "不存在扫描鼠标，不支持扫描文字插入功能。", ""));
+                    return JsonConvert.SerializeObject(new { IsSuccess = false, Message = "不存在扫描鼠标，不支持扫描文字插入功能。", Type = "" });
                 }
                 return ScanHelper.Instance.getScanImageWords();
             }
@@ -476,7 +476,7 @@ namespace FENVELOR.Scan
             public string dxAddWordRecord(string data)
             {
                 wordList.Add(data);
-                return JsonConvert.SerializeObject(new u<bool, string>(true, "加入成功，请在Word中心查看"));
+                return JsonConvert.SerializeObject(new { IsSuccess = true, Message = "加入成功，请在Word中心查看" });
             }
             /// <summary>
             /// 导出Word习题
@@ -1013,13 +1013,11 @@ namespace FENVELOR.Scan
             {
                 try
                 {
-                    using (WordDocHelper wordDoc = new WordDocHelper(
-                    _saveFileDialog.FileName, WordDocHelper.DocPageSzie.A4, WordDocHelper.DocFileFormat.Docx))
-                    {
-                        wordDoc.WriteQuestionWith(new List<string>() { "<p>" + TxtContent + "</p>",
-                        "<img width='100%' src='" + ImagePath + "' />"});
-                        wordDoc.SaveToDocument();
-                    }
+                    string htmlFile = Path.Combine(Path.GetTempPath(), IDHelper.GetGuidString() + ".html");
+                    Html2DocxHelper.SaveFile(htmlFile, "<p>" + TxtContent + "</p>" +
+                        "<img width='100%' src='" + ImagePath + "' />");
+                    string outMessage;
+                    Html2DocxHelper.Html2Word(htmlFile, _saveFileDialog.FileName, out outMessage);
                     Process.Start(_saveFileDialog.FileName);
                     #region 调用公式编辑器
                     if (bOpen == "1")
@@ -1121,7 +1119,7 @@ namespace FENVELOR.Scan
                         {
                             FENVELOR.Utility.DBHelper.Instance.DeleteScanRecord(ScanID);
                         }
-                        u<bool, string> r = new u<bool, string>(b, b ? "收藏成功，已进入我的扫描库" : "收藏失败");
+                        var r = new { IsSuccess = b, Message = b ? "收藏成功，已进入我的扫描库" : "收藏失败" };
                         if (PageFlag == PageFlagLocal)//页面标记切换，不用返回前台显示
                         {
                             web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(r));
@@ -1129,7 +1127,7 @@ namespace FENVELOR.Scan
                     }
                     else
                     {
-                        u<bool, string> r = new u<bool, string>(false, "收藏失败");
+                        var r = new { IsSuccess = false, Message = "收藏失败" };
                         if (PageFlag == PageFlagLocal)//页面标记切换，不用返回前台显示
                         {
                             web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(r));
@@ -1138,7 +1136,7 @@ namespace FENVELOR.Scan
                 }
                 catch (Exception)
                 {
-                    u<bool, string> r = new u<bool, string>(false, "收藏失败");
+                    var r = new { IsSuccess = false, Message = "收藏失败" };
                     if (PageFlag == PageFlagLocal)//页面标记切换，不用返回前台显示
                     {
                         web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(r));
@@ -1166,7 +1164,7 @@ namespace FENVELOR.Scan
             {
                 if (!json.IsSuccess)
                 {
-                    var v1 = new y<bool, string>(false, json.OutputMessage);
+                    var v1 = new { IsSuccess = false, OutputMessage = json.OutputMessage };
                     web.ExecuteScriptAsync(scan.CallBack, JsonConvert.SerializeObject(v1));
                     return;
                 }
@@ -1199,7 +1197,7 @@ namespace FENVELOR.Scan
                 }
                 catch (Exception)
                 {
-                    u<bool, string> r = new u<bool, string>(false, "扫描信息深度识别");
+                    var r = new { IsSuccess = false, Message = "扫描信息深度识别" };
                     if (PageFlag == PageFlagLocal)//页面标记切换，不用返回前台显示
                     {
                         web.ExecuteScriptAsync(scan.CallBack, JsonConvert.SerializeObject(r));
@@ -1225,7 +1223,7 @@ namespace FENVELOR.Scan
             {
                 if (!json.IsSuccess)
                 {
-                    var v1 = new y<bool, string>(false, json.OutputMessage);
+                    var v1 = new { IsSuccess = false, OutputMessage = json.OutputMessage };
                     web.ExecuteScriptAsync(scan.CallBack, JsonConvert.SerializeObject(v1));
                     return;
                 }
@@ -1270,7 +1268,7 @@ namespace FENVELOR.Scan
                 }
                 catch (Exception)
                 {
-                    u<bool, string> r = new u<bool, string>(false, "扫描信息深度识别");
+                    var r = new { IsSuccess = false, Message = "扫描信息深度识别" };
                     web.ExecuteScriptAsync(scan.CallBack, JsonConvert.SerializeObject(r));
                 }
             });
@@ -1332,7 +1330,7 @@ namespace FENVELOR.Scan
                 FENVELOR.Utility.SpaceStorageHelper.Instance.DownloadAftHtml(HtmlFilePath, FilePath);
             }
             if (!File.Exists(FilePath))
-            { web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new u<bool, string>(false, "未找到html页面"))); return; }
+            { web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new { IsSuccess = false, Message = "未找到html页面" })); return; }
             string outMessage = "";
             //这里是窗体线程
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -1343,7 +1341,7 @@ namespace FENVELOR.Scan
             {
                 if (Html2DocxHelper.Html2Word(FilePath, saveFileDialog1.FileName, out outMessage))
                 {
-                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new u<bool, string>(true, "深度识别习题导出成功")));
+                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new { IsSuccess = true, Message = "深度识别习题导出成功" }));
                     Process.Start(saveFileDialog1.FileName);
                     #region 调用公式编辑器
                     if (bOpen)
@@ -1361,7 +1359,7 @@ namespace FENVELOR.Scan
                 }
                 else
                 {
-                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new u<bool, string>(false, "深度识别习题导出失败")));
+                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new { IsSuccess = false, Message = "深度识别习题导出失败" }));
                 }
             }
         }
@@ -1390,7 +1388,7 @@ namespace FENVELOR.Scan
                 FENVELOR.Utility.SpaceStorageHelper.Instance.DownloadAftHtmlByHW(HtmlFilePath, FilePath);
             }
             if (!File.Exists(FilePath))
-            { web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new u<bool, string>(false, "未找到html页面"))); return; }
+            { web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new { IsSuccess = false, Message = "未找到html页面" })); return; }
             string outMessage = "";
             //这里是窗体线程
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -1401,7 +1399,7 @@ namespace FENVELOR.Scan
             {
                 if (Html2DocxHelper.Html2Word(FilePath, saveFileDialog1.FileName, out outMessage))
                 {
-                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new u<bool, string>(true, "深度识别习题导出成功")));
+                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new { IsSuccess = true, Message = "深度识别习题导出成功" }));
                     Process.Start(saveFileDialog1.FileName);
                     #region 调用公式编辑器
                     if (bOpen)
@@ -1419,7 +1417,7 @@ namespace FENVELOR.Scan
                 }
                 else
                 {
-                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new u<bool, string>(false, "深度识别习题导出失败")));
+                    web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(new { IsSuccess = false, Message = "深度识别习题导出失败" }));
                 }
             }
         }
@@ -1436,7 +1434,7 @@ namespace FENVELOR.Scan
             }
             string igss = string.Format("{0}{1}", Global.currentTeacher.Teacher.LearningStageID, Global.currentTeacher.Teacher.SubjectID);
             Global.mBasketContent = DBHelper.Instance.GetBasketContent(igss);
-            if (Global.mBasketContent.Equals("null"))
+            if (Global.mBasketContent == null || Global.mBasketContent.Equals("null"))
             {
                 return;
             }
