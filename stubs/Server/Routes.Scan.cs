@@ -54,7 +54,8 @@ namespace FENVELOR.Server
                 {
                     return Results.Json(Fail("扫描图片路径为空"));
                 }
-                string id = Guid.NewGuid().ToString("N");
+                // the record is known by its image's name (the program names each collected scan with a new GUID)
+                string id = Path.GetFileNameWithoutExtension((string)scan["FilePath"]);
                 scan["ID"] = id;
                 scan["IsDepth"] = false;
                 scans[id] = scan;
