@@ -36,6 +36,8 @@ namespace FENVELOR.SelfCenter
         public FrmSelfCenter()
         {
             InitializeComponent();
+
+            InitBtnBack();
         }
 
         public void ParentForm_eventMoveForm()
@@ -88,7 +90,10 @@ namespace FENVELOR.SelfCenter
                 {
                     if (web != null)
                     {
-                        Npoi2Excel.ImportExcel(pffd.FileName, 0);
+                        // The rows reach the callback the page names, as doChangeUrl's reply does.
+                        string callBack = (JsonConvert.DeserializeObject(jsonData) as JObject)["CallBack"].ToString();
+                        string rows = JsonConvert.SerializeObject(Npoi2Excel.ImportExcel(pffd.FileName, 0));
+                        web.ExecuteScriptAsync(callBack + "(" + JsonConvert.SerializeObject(rows) + ")");
                     }
                 }
             }
@@ -315,6 +320,14 @@ namespace FENVELOR.SelfCenter
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref COPYDATASTRUCT lParam);
         [DllImport("User32.dll", EntryPoint = "FindWindow")]
         public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+
+        private struct COPYDATASTRUCT
+        {
+            public IntPtr dwData;
+            public int cbData;
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string lpData;
+        }
 
         /// <summary>
         /// Page scripts call every public member of this class that lacks JavascriptIgnore through

@@ -44,7 +44,7 @@ namespace FENVELOR.Utility
                         {
                             sheet = hssfworkbook.GetSheetAt(sheetIndex);
                             tb = new DataTable();
-                            IRow headerRow = sheet.GetRow(0);
+                            IRow headerRow = sheet.GetRow(sheet.FirstRowNum);
                             int cellCount = headerRow.LastCellNum;
                             for (int j = headerRow.FirstCellNum; j < cellCount; j++)
                             {
@@ -56,12 +56,12 @@ namespace FENVELOR.Utility
                             {
                                 IRow row = sheet.GetRow(i);
                                 DataRow dataRow = tb.NewRow();
-                                for (int j = row.FirstCellNum; j < cellCount; j++)
+                                for (int j = headerRow.FirstCellNum; j < cellCount; j++)
                                 {
                                     if (row.GetCell(j) == null)
-                                        dataRow[j] = "";
+                                        dataRow[j - headerRow.FirstCellNum] = "";
                                     else
-                                        dataRow[j] = row.GetCell(j).ToString();
+                                        dataRow[j - headerRow.FirstCellNum] = row.GetCell(j).ToString();
                                 }
                                 tb.Rows.Add(dataRow);
                             }
@@ -81,8 +81,6 @@ namespace FENVELOR.Utility
             }
             finally
             {
-                if (tb != null)
-                    tb.Dispose();
                 hssfworkbook = null;
                 sheet = null;
             }
