@@ -10,16 +10,16 @@ namespace FENVELOR.Tests
 {
     public class DBHelperTests : IClassFixture<DBHelperTests.Dictionary>
     {
-        /// <summary>DBHelper.Instance on a new data folder, filled once from the server stand-in.</summary>
+        /// <summary>DBHelper.Instance on a new data folder, filled once from the server stand-in (once for every class that uses it).</summary>
         public class Dictionary
         {
-            public readonly int FirstRun;
-
-            public Dictionary()
+            private static readonly Lazy<int> Filled = new Lazy<int>(() =>
             {
                 InFolder(NewFolder("dictionary"), () => DBHelper.Instance);
-                FirstRun = UpdateDirection.UpdateBaseData();
-            }
+                return UpdateDirection.UpdateBaseData();
+            });
+
+            public readonly int FirstRun = Filled.Value;
         }
 
         private readonly Dictionary dictionary;
