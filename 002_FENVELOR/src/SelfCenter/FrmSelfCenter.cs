@@ -502,6 +502,8 @@ namespace FENVELOR.SelfCenter
                 FENVELOR.Utility.Global.currentTeacher.SchoolName = schoolName;
                 FENVELOR.Utility.Global.SchoolID = schoolid;
                 FENVELOR.Utility.Global.SchoolName = schoolName;
+                // The cached container is the old school's: the next token or upload asks again.
+                StorageHelper.ClearSchoolStorageSAS();
                 TeacherLoginInfo tlf = FENVELOR.Utility.DBHelper.Instance.getUserInfo();
                 tlf.SchoolID = schoolid;
                 tlf.SchoolName = schoolName;
