@@ -805,40 +805,7 @@ namespace FENVELOR.Assignment
                     // Kept on the form so that dxUpdateResourceFile can upload the same file
                     // later.
                     sSelectFile = op.FileName;
-                    if (!File.Exists(sSelectFile))
-                    {
-                        result.IsSuccess = false;
-                        result.Message = "资源文件不存在";
-                        // The result is serialized twice. The first pass makes JSON text and the
-                        // second turns it into a quoted JS string literal. For example,
-                        // {"IsSuccess":false} is passed as "{\"IsSuccess\":false}", so the page
-                        // callback receives a string it must parse itself. callMethodName is
-                        // placed into the script text as given.
-                        string m1 = string.Format("{0}('true',{1})", callMethodName, JsonConvert.SerializeObject(JsonConvert.SerializeObject(result)));
-                        this.web.ExecuteScriptAsync(m1);
-                    }
-                    string extension = Path.GetExtension(sSelectFile).Replace(".", "");
-                    // The object key is the school ID, then "/", then the package path built from
-                    // packageid, documentid, a new GUID and the extension.
-                    string filepath = Global.currentTeacher.SchoolID + "/" + string.Format(Config.Azure_StudyPackageResource, packageid, documentid, IDHelper.GetGuidString(), extension);
-                    bool issucess = HuaweiObs.UpdateSchoolFile(filepath, sSelectFile);
-                    StudyResourceEntity entity = new StudyResourceEntity()
-                    {
-                        FileExtension = "." + extension,
-                        FileName = FileHelper.GetFileNameBy(sSelectFile),
-                        FileSize = FileHelper.GetFileSize(sSelectFile),
-                        FileUrl = filepath
-                    };
-                    this.resourcesList.Add(entity);
-
-                    result.IsSuccess = issucess;
-                    result.Message = issucess ? "资源文件上传成功" : "资源文件上传失败";
-                    result.FileExtension = entity.FileExtension;
-                    result.FileName = entity.FileName;
-                    result.FileSize = entity.FileSize;
-                    result.FileUrl = entity.FileUrl;
-                    string m = string.Format("{0}({1})", callMethodName, JsonConvert.SerializeObject(JsonConvert.SerializeObject(result)));
-                    this.web.ExecuteScriptAsync(m);
+                    doUpdateStudyFile(callMethodName, packageid, documentid);
                 }
                 else
                 {
@@ -850,6 +817,49 @@ namespace FENVELOR.Assignment
                     this.web.ExecuteScriptAsync(m);
                 }
             }
+        }
+
+        /// <summary>
+        /// 上传选取的文件（sSelectFile）到学习包
+        /// </summary>
+        internal void doUpdateStudyFile(string callMethodName, string packageid, string documentid)
+        {
+            AzureFileOperEntity result = new AzureFileOperEntity();
+            if (!File.Exists(sSelectFile))
+            {
+                result.IsSuccess = false;
+                result.Message = "资源文件不存在";
+                // The result is serialized twice. The first pass makes JSON text and the
+                // second turns it into a quoted JS string literal. For example,
+                // {"IsSuccess":false} is passed as "{\"IsSuccess\":false}", so the page
+                // callback receives a string it must parse itself. callMethodName is
+                // placed into the script text as given.
+                string m1 = string.Format("{0}('true',{1})", callMethodName, JsonConvert.SerializeObject(JsonConvert.SerializeObject(result)));
+                this.web.ExecuteScriptAsync(m1);
+                return;
+            }
+            string extension = Path.GetExtension(sSelectFile).Replace(".", "");
+            // The object key is the school ID, then "/", then the package path built from
+            // packageid, documentid, a new GUID and the extension.
+            string filepath = Global.currentTeacher.SchoolID + "/" + string.Format(Config.Azure_StudyPackageResource, packageid, documentid, IDHelper.GetGuidString(), extension);
+            bool issucess = HuaweiObs.UpdateSchoolFile(filepath, sSelectFile);
+            StudyResourceEntity entity = new StudyResourceEntity()
+            {
+                FileExtension = "." + extension,
+                FileName = FileHelper.GetFileNameBy(sSelectFile),
+                FileSize = FileHelper.GetFileSize(sSelectFile),
+                FileUrl = filepath
+            };
+            this.resourcesList.Add(entity);
+
+            result.IsSuccess = issucess;
+            result.Message = issucess ? "资源文件上传成功" : "资源文件上传失败";
+            result.FileExtension = entity.FileExtension;
+            result.FileName = entity.FileName;
+            result.FileSize = entity.FileSize;
+            result.FileUrl = entity.FileUrl;
+            string m = string.Format("{0}({1})", callMethodName, JsonConvert.SerializeObject(JsonConvert.SerializeObject(result)));
+            this.web.ExecuteScriptAsync(m);
         }
 
         /// <summary>
@@ -865,13 +875,14 @@ namespace FENVELOR.Assignment
             }
             else
             {
-                bool issuccess = false;
+                // Succeeds when every queued object was deleted.
+                bool issuccess = true;
 
                 if (resourcesList.Any())
                 {
                     foreach (StudyResourceEntity resource in resourcesList)
                     {
-                        HuaweiObs.DeleteSchoolObject(resource.FileUrl);
+                        issuccess &= HuaweiObs.DeleteSchoolObject(resource.FileUrl);
                     }
                     resourcesList.Clear();
                 }
@@ -922,7 +933,7 @@ namespace FENVELOR.Assignment
                     StudyResourceEntity deletedResource = resourcesList.Where(s => s.FileName == fileName).FirstOrDefault();
                     if (deletedResource != null)
                     {
-                        HuaweiObs.DeleteSchoolObject(deletedResource.FileUrl);
+                        issuccess = HuaweiObs.DeleteSchoolObject(deletedResource.FileUrl);
                         resourcesList.Remove(deletedResource);
                     }
                 }
