@@ -1,0 +1,104 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CefSharp;
+using FENVELOR.Entity;
+using FENVELOR.Profiles;
+using FENVELOR.Scan;
+using FENVELOR.SchemeHandler;
+using FENVELOR.Utility;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace FENVELOR.Tests
+{
+    /// <summary>The scan window opened on the main window logged in as teacher1, on the filled local database.</summary>
+    [Collection("Global teacher")]
+    public class ScanTests : IClassFixture<DBHelperTests.Dictionary>
+    {
+        static ScanTests()
+        {
+            var settings = new CefSettings();
+            settings.RegisterScheme(new CefCustomScheme { SchemeName = "jalrolin", SchemeHandlerFactory = new SchemeHandlerFactory() });
+            Cef.Initialize(settings);
+        }
+
+        /// <summary>Waits (pumping the UI thread's messages) until done() holds, for at most 60 s.</summary>
+        private static void WaitFor(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(60))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>The main window logged in as teacher1, with the scan window opened on it as its button does.</summary>
+        private static FrmScan OpenScan()
+        {
+            var main = new FrmMain();
+            main.Show();
+            Assert.Contains("\"IsSuccess\":true", main.mInteraction.dxLogin("teacher1", "123456", "false"));
+            return main.OpenModule<FrmScan>();
+        }
+
+        [Fact]
+        public void MouseScanReachesTheLocalListWithItsText()
+        {
+            // the scanner mouse's program puts each scan at this file (a path relative to the working folder)
+            GlobalConfig.ScanImageDirectory = "mousescan/ScanImage.jpg";
+            Directory.CreateDirectory("mousescan");
+            var scan = new MemoryStream();
+            using (var image = new Bitmap(700, 160))
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.White);
+                g.DrawString("SCAN 2468", new Font(FontFamily.GenericSansSerif, 48), Brushes.Black, 20, 30);
+                image.Save(scan, ImageFormat.Jpeg);
+            }
+            File.WriteAllBytes(GlobalConfig.ScanImageDirectory, new byte[scan.Length]);
+            FrmScan frmScan = OpenScan();
+            using (new MonitorScanImage())
+            {
+                // the new scan in one write, so that Mono's watcher reports one change
+                using (var file = new FileStream(GlobalConfig.ScanImageDirectory, FileMode.Open, FileAccess.Write))
+                {
+                    file.Write(scan.ToArray(), 0, (int)scan.Length);
+                }
+                WaitFor(() => ((string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", "")).Contains("2468"));
+            }
+            Assert.Contains("\"WordsLocal\":\"SCAN 2468\"", (string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", ""));
+        }
+
+        [Fact]
+        public void BasketKeepsAnAddedQuestionAndItsEmptying()
+        {
+            FrmScan frmScan = OpenScan();
+            frmScan.web.CallBoundMethod("dxweb", "dxAddQuestion", JsonConvert.SerializeObject(new BasketAdd { QuestionTypeID = 3, Name = "解答题", Topic = "<p>2x + 3 = 11</p>" }));
+            Basket basket = JsonConvert.DeserializeObject<Basket>(DBHelper.Instance.GetBasketContent("3012"));
+            Assert.Contains(basket.Parts.Single(p => p.QuestionTypeID == 3).Questions, q => q.Topic == "<p>2x + 3 = 11</p>");
+
+            // 清空 asks for confirmation: OK is pressed as soon as the message box is up
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (box != null)
+                {
+                    timer.Stop();
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            typeof(FrmScan).GetMethod("btnBasketEmpty_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frmScan, new object[] { null, EventArgs.Empty });
+            timer.Dispose();
+            Assert.Empty(JsonConvert.DeserializeObject<Basket>(DBHelper.Instance.GetBasketContent("3012")).Parts);
+        }
+    }
+}
