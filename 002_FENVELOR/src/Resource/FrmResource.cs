@@ -16,6 +16,7 @@ using System.Windows.Forms;
 using FENVELOR.Entity;
 using FENVELOR.Resources;
 using FENVELOR.Utility;
+using FENVELOR.Space;
 using FENVELOR.Video;
 
 namespace FENVELOR.Resource
@@ -776,29 +777,28 @@ namespace FENVELOR.Resource
         }
 
 
-        //web弹出选择资源,window操作,+json回调参数,保证统一
-        public void doSelectFile(string data)
+        //web弹出选择资源,window操作,+json回调参数,保证统一；回调发给选择文件的页面 web
+        public void doSelectFile(string data, ChromiumWebBrowser web)
         {
             if (this.InvokeRequired)
             {
-                JsToFormParam1CallBack a = doSelectFile;
-                this.Invoke(a, new object[] { data });
+                this.Invoke(new Action<string, ChromiumWebBrowser>(doSelectFile), data, web);
                 return;
             }
             OpenFileDialog s = new OpenFileDialog();
             s.Title = "请选择要上传的资料";
             s.Filter = "资源文件|*.*";
-            if (s.ShowDialog() == DialogResult.OK && webMy != null)
+            if (s.ShowDialog() == DialogResult.OK)
             {
                 this.sSelectFile = s.FileName;
                 //执行回调函数
                 string callback = string.Format("{0}('true',{1})", data, JsonConvert.SerializeObject(FileHelper.GetFileNameBy(sSelectFile)));
-                this.webMy.ExecuteScriptAsync(callback);
+                web.ExecuteScriptAsync(callback);
             }
             else
             {
                 string callback = string.Format("{0}('false','')", data);
-                this.webMy.ExecuteScriptAsync(callback);
+                web.ExecuteScriptAsync(callback);
             }
         }
 
@@ -1311,7 +1311,7 @@ namespace FENVELOR.Resource
 
             public void dxSelectFile(string data)
             {
-                m_Owner.doSelectFile(data);
+                m_Owner.doSelectFile(data, m_chromeBrowser);
             }
 
             /// <summary>

@@ -61,6 +61,18 @@ namespace FENVELOR.Resources {
             }
         }
         
+        internal static string Resource_UpdateCloudResourceUse {
+            get {
+                return ResourceManager.GetString("Resource_UpdateCloudResourceUse", resourceCulture);
+            }
+        }
+        
+        internal static string Resource_UpdateSchoolResourceUse {
+            get {
+                return ResourceManager.GetString("Resource_UpdateSchoolResourceUse", resourceCulture);
+            }
+        }
+        
         internal static string Storage_GetCloudQuestionToken {
             get {
                 return ResourceManager.GetString("Storage_GetCloudQuestionToken", resourceCulture);

@@ -21,11 +21,19 @@ namespace FENVELOR.SelfCenter
 
         private int VideoID { get; set; }
 
-        [DllImport("winmm.dll")]
-        public static extern Int64 waveOutSetVolume(UInt32 deviceID, UInt32 Volume);
+        // winmm's waveOut volume is Windows-only: under Mono the program's output volume is the
+        // volume of its libvlc players (MediaPlayer.Volume, same format).
+        public static Int64 waveOutSetVolume(UInt32 deviceID, UInt32 Volume)
+        {
+            MediaPlayer.Volume = Volume;
+            return 0;
+        }
 
-        [DllImport("winmm.dll")]
-        public static extern Int64 waveOutGetVolume(UInt32 deviceID, out UInt32 Volume);
+        public static Int64 waveOutGetVolume(UInt32 deviceID, out UInt32 Volume)
+        {
+            Volume = MediaPlayer.Volume;
+            return 0;
+        }
 
         private CCWin.SkinControl.SkinButton _selectedButton;
 
@@ -129,6 +137,7 @@ namespace FENVELOR.SelfCenter
                 if (url == "")
                     return;
                 videoFile = url;
+                playend = false;
                 // Each topic gets a new instance and player bound to pnlVideo. The old player is
                 // stopped first so two streams never play at once.
                 if (vlcPlayer != IntPtr.Zero)
@@ -375,6 +384,11 @@ namespace FENVELOR.SelfCenter
 
         #endregion
 
+        /// <summary>
+        /// 帮助视频的服务器（FENVELOR.exe.config 的 VideoHost）
+        /// </summary>
+        private static readonly string VideoHost = ConfigHelper.GetAppConfig("VideoHost");
+
         private string GetVideoUrl()
         {
             // The IDs match the menu handlers: 10–14 and 21–23. Any other ID yields "" and
@@ -382,21 +396,21 @@ namespace FENVELOR.SelfCenter
             switch (VideoID)
             {
                 case 10:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_10%E6%96%B0%E6%89%8B%E6%8C%87%E5%8D%97hd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_10%E6%96%B0%E6%89%8B%E6%8C%87%E5%8D%97hd.mp4";
                 case 11:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_11%E8%80%81%E5%B8%88%E6%B3%A8%E5%86%8C%E5%8F%8A%E4%B8%AA%E4%BA%BA%E4%B8%AD%E5%BF%83%E8%AE%B2%E8%A7%A3hd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_11%E8%80%81%E5%B8%88%E6%B3%A8%E5%86%8C%E5%8F%8A%E4%B8%AA%E4%BA%BA%E4%B8%AD%E5%BF%83%E8%AE%B2%E8%A7%A3hd.mp4";
                 case 12:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_12%E8%80%81%E5%B8%88%E6%89%AB%E6%8F%8F%E8%AE%B2%E8%A7%A3hd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_12%E8%80%81%E5%B8%88%E6%89%AB%E6%8F%8F%E8%AE%B2%E8%A7%A3hd.mp4";
                 case 13:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_13%E7%BB%84%E5%8D%B7%E5%8A%9F%E8%83%BDhd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_13%E7%BB%84%E5%8D%B7%E5%8A%9F%E8%83%BDhd.mp4";
                 case 14:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_14%E8%B5%84%E6%BA%90%E5%8A%9F%E8%83%BD%EF%BC%88%E5%8C%85%E6%8B%AC%E5%BE%AE%E8%AF%BE%EF%BC%89hd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_14%E8%B5%84%E6%BA%90%E5%8A%9F%E8%83%BD%EF%BC%88%E5%8C%85%E6%8B%AC%E5%BE%AE%E8%AF%BE%EF%BC%89hd.mp4";
                 case 21:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_21%E4%BD%9C%E4%B8%9A%E7%9A%84%E5%B8%83%E7%BD%AE%E5%92%8C%E4%B8%8B%E5%8F%91hd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_21%E4%BD%9C%E4%B8%9A%E7%9A%84%E5%B8%83%E7%BD%AE%E5%92%8C%E4%B8%8B%E5%8F%91hd.mp4";
                 case 22:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_22%E4%BD%9C%E4%B8%9A%E7%9A%84%E6%89%B9%E6%94%B9%E5%92%8C%E7%BB%9F%E8%AE%A1hd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_22%E4%BD%9C%E4%B8%9A%E7%9A%84%E6%89%B9%E6%94%B9%E5%92%8C%E7%BB%9F%E8%AE%A1hd.mp4";
                 case 23:
-                    return "http://203.0.113.10/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_23%E6%95%99%E8%BE%85%E4%BD%9C%E4%B8%9Ahd.mp4";
+                    return VideoHost + "/video/fenvelor/%E5%B0%8F%E5%8A%A9%E6%89%8B1_23%E6%95%99%E8%BE%85%E4%BD%9C%E4%B8%9Ahd.mp4";
             }
 
             return "";
@@ -473,13 +487,14 @@ namespace FENVELOR.SelfCenter
         }
 
         /// <summary>
-        /// Runs every 500 ms while playing. videoDuration was fixed when the stream started, e.g.
-        /// "00:01:05 / 00:03:20".
+        /// Runs every 500 ms while playing, e.g. "00:01:05 / 00:03:20". The length is read again on
+        /// each tick: it is often still 0 right after the stream starts.
         /// </summary>
         private void tmrTimer_Tick(object sender, EventArgs e)
         {
             var cur = MediaPlayer.GetMediaCurrentTime(vlcPlayer);
             string curHMS = IDHelper.DurationToHMS(cur);
+            videoDuration = IDHelper.DurationToHMS(MediaPlayer.GetMediaDuration(vlcPlayer));
             lblTimer.Text = curHMS + " / " + videoDuration;
         }
 

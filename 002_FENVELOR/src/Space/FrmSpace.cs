@@ -130,7 +130,7 @@ namespace FENVELOR.Space
             {
                 if (!File.Exists(m_Owner.sSelectFile))
                 {
-                    return JsonConvert.SerializeObject(new h<bool, string>(false, "资源文件不存在"));
+                    return JsonConvert.SerializeObject(new MessageResult<bool, string>(false, "资源文件不存在"));
                 }
                 string sExt = Path.GetExtension(m_Owner.sSelectFile).Replace(".", "");
                 string sFilePath = string.Format(Config.Azure_Resource, Global.currentTeacher.Teacher.ID, IDHelper.GetGuidString(), sExt);
@@ -138,13 +138,13 @@ namespace FENVELOR.Space
                 Extension e = ExtentionStringHelper.GetExtensionByFileExtention(sExt);
                 if (e == Extension.jpg)
                 {
-                    bSuccess = SpaceStorageHelper.Instance.UpLoadMyRescourceImageFileBy(sFilePath, m_Owner.sSelectFile);
+                    bSuccess = SpaceStorageHelper.Instance.UpLoadMyRescourceImageFileByHW(sFilePath, m_Owner.sSelectFile);
                 } else
                 {
-                    bSuccess = SpaceStorageHelper.Instance.UpLoadMyResourceBy(sFilePath, m_Owner.sSelectFile);
+                    bSuccess = SpaceStorageHelper.Instance.UpLoadMyRescourceImageFileByHW(sFilePath, m_Owner.sSelectFile);
                 }
                 
-                return JsonConvert.SerializeObject(new w<bool, string, string, long>(bSuccess, bSuccess ? "资源文件上传成功" : "资源文件上传失败", sFilePath, FileOperationHelper.GetFileSize(m_Owner.sSelectFile)));
+                return JsonConvert.SerializeObject(new UploadFileResult<bool, string, string, long>(bSuccess, bSuccess ? "资源文件上传成功" : "资源文件上传失败", sFilePath, FileHelper.GetFileSize(m_Owner.sSelectFile)));
             }
             public string dxGetResourceTeacherInfo()
             {
@@ -177,7 +177,7 @@ namespace FENVELOR.Space
 
             public string dxChapter(string data)
             {
-                return DBHelper.Instance.JsonChapter(data);
+                return DBHelper.Instance.JsonMTChapter(data);
             }
             public string dxGetLearningStageSubject()
             {
@@ -189,11 +189,11 @@ namespace FENVELOR.Space
                 string learningStageID = j["StageID"].ToString();
                 string subjectID = j["SubjectID"].ToString();
                 string publisherID = j["PublisherID"].ToString();
-                return DBHelper.Instance.JsonTextBook(learningStageID, subjectID, publisherID);
+                return DBHelper.Instance.JsonMTBook(learningStageID + subjectID, publisherID);
             }
-            public string getTextBooks()
+            public string getTextBooks(int stageSubjectID, int versionID)
             {
-                return DBHelper.Instance.JsonTextBookFull();
+                return DBHelper.Instance.JsonMTBookFull(Global.currentTeacher.Teacher.AreaID, stageSubjectID, versionID);
             }
             public string dxGetResourceType(string data)
             {
@@ -238,7 +238,7 @@ namespace FENVELOR.Space
             }
             public void dxSelectFile(string data)
             {
-                m_Owner.doSelectFile(data);
+                m_Owner.doSelectFile(data, m_chromeBrowser);
             }
             public string dxReferenceList(string data)
             {
@@ -274,7 +274,7 @@ namespace FENVELOR.Space
                 Price = Global.currentTeacher.Teacher.Price
             };
             tempInfoResource.LearningStageName = DBHelper.Instance.GetLearningStageName(tempInfoResource.LearningStageID);
-            tempInfoResource.SubjectName = DBHelper.Instance.GetSubjectName(tempInfoResource.SubjectID);
+            tempInfoResource.SubjectName = Global.currentTeacher.Teacher.SubjectName;
 
             tempInfoMy = new TempEntity
             {
@@ -548,7 +548,7 @@ namespace FENVELOR.Space
                 PathOperationHelper.CreatePathWith(pathTemp);
             }
             string filePath = Path.Combine(pathTemp, Path.GetFileName(sFilePath));
-            if (FileOperationHelper.IsFileExistedBy(filePath))
+            if (FileHelper.IsFileExistedBy(filePath))
             {
                 string fileName = Path.GetFileNameWithoutExtension(sFilePath);
                 filePath = filePath.Replace(fileName, IDHelper.GetGuidString());               
@@ -572,7 +572,7 @@ namespace FENVELOR.Space
             }
             else
             {
-                bDownFile = SpaceStorageHelper.Instance.DownLoadCloudResourceBy(sFilePath, filePath);
+                bDownFile = SpaceStorageHelper.Instance.DownLoadCloudResourceByMD5(sFilePath, filePath);
             }
 
             if (!bDownFile)
@@ -648,7 +648,7 @@ namespace FENVELOR.Space
                     }
                     else
                     {
-                        bDownFile = SpaceStorageHelper.Instance.DownLoadCloudResourceBy(sFilePath, saveFileDialog1.FileName);
+                        bDownFile = SpaceStorageHelper.Instance.DownLoadCloudResourceByMD5(sFilePath, saveFileDialog1.FileName);
                     }
                     
                     ResourceUseDto useDto = new ResourceUseDto { ResoureID = sID, OperateType = "云资源下载",OperateResult = bDownFile?1:0 };
@@ -679,7 +679,7 @@ namespace FENVELOR.Space
                 PathOperationHelper.CreatePathWith(pathTemp);
             }
             string filePath = Path.Combine(pathTemp, Path.GetFileName(sFilePath));
-            if (FileOperationHelper.IsFileExistedBy(filePath))
+            if (FileHelper.IsFileExistedBy(filePath))
             {
                 string fileName = Path.GetFileNameWithoutExtension(sFilePath);
                 filePath = filePath.Replace(fileName, IDHelper.GetGuidString());
@@ -767,7 +767,7 @@ namespace FENVELOR.Space
                 PathOperationHelper.CreatePathWith(pathTemp);
             }
             string filePath = Path.Combine(pathTemp, Path.GetFileName(sFilePath));
-            if (FileOperationHelper.IsFileExistedBy(filePath))
+            if (FileHelper.IsFileExistedBy(filePath))
             {
                 string fileName = Path.GetFileNameWithoutExtension(sFilePath);
                 filePath = filePath.Replace(fileName, IDHelper.GetGuidString());
@@ -843,12 +843,11 @@ namespace FENVELOR.Space
         /// 打开选择文件对话框
         /// </summary>
         /// <param name="data"></param>
-        public void doSelectFile(string data)
+        public void doSelectFile(string data, ChromiumWebBrowser web)
         {
             if (this.InvokeRequired)
             {
-                JsToFormParam1CallBack cb = new JsToFormParam1CallBack(doSelectFile);
-                this.Invoke(cb, new object[] { data });
+                this.Invoke(new Action<string, ChromiumWebBrowser>(doSelectFile), data, web);
             }
             else
             {
@@ -856,16 +855,16 @@ namespace FENVELOR.Space
                 openFileDialog1.Title = "请选择要上传的资料";
                 openFileDialog1.Filter = "资源文件|*.*";
                 string sMsg;
-                if (openFileDialog1.ShowDialog() == DialogResult.OK && webMy != null)
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     sSelectFile = openFileDialog1.FileName;
-                    string sShowName = FileOperationHelper.GetFileNameBy(sSelectFile).Replace("\\", "\\\\").Replace("'", "\\'");
+                    string sShowName = FileHelper.GetFileNameBy(sSelectFile).Replace("\\", "\\\\").Replace("'", "\\'");
                     sMsg = string.Format("{0}('true','{1}')", data, sShowName); 
-                    webMy.ExecuteScriptAsync(sMsg); 
+                    web.ExecuteScriptAsync(sMsg); 
                 } else
                 {
                     sMsg = string.Format("{0}('false','')", data);
-                    webMy.ExecuteScriptAsync(sMsg);
+                    web.ExecuteScriptAsync(sMsg);
                 }
             }
         }

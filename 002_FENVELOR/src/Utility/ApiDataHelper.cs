@@ -23,5 +23,28 @@ namespace FENVELOR.Utility
             err = result.OutputMessage;
             return result.IsSuccess;
         }
+
+        /// <summary>
+        /// 记录一次云资源的使用（查看、下载）
+        /// </summary>
+        public static bool UpdateCloudResourceUse(ResourceUseDto useDto)
+        {
+            return UpdateResourceUse(FENVELOR.Resources.Resources.Resource_UpdateCloudResourceUse, useDto);
+        }
+
+        /// <summary>
+        /// 记录一次校内资源的使用（查看、下载）
+        /// </summary>
+        public static bool UpdateSchoolResourceUse(ResourceUseDto useDto)
+        {
+            return UpdateResourceUse(FENVELOR.Resources.Resources.Resource_UpdateSchoolResourceUse, useDto);
+        }
+
+        private static bool UpdateResourceUse(string path, ResourceUseDto useDto)
+        {
+            RestRequest request = new RestRequest(path, Method.POST);
+            request.AddJsonBody(useDto);
+            return RestHelper.Instance.Execute<BaseEntity<object>>(request).IsSuccess;
+        }
     }
 }
