@@ -1,7 +1,7 @@
 namespace BRIRAZO.Utility
 {
     /// <summary>
-    /// 文件的种类
+    /// 文件类别
     /// </summary>
     public enum Extension
     {
@@ -11,16 +11,16 @@ namespace BRIRAZO.Utility
     }
 
     /// <summary>
-    /// 由扩展名判断文件的种类
+    /// 由扩展名得文件类别
     /// </summary>
     public class ExtentionStringHelper
     {
         /// <summary>
-        /// 扩展名（不带点，不分大小写）对应的种类
+        /// 扩展名（不带点，不分大小写）对应的类别，如 "MP4" 为 Video
         /// </summary>
         public static Extension GetExtensionByFileExtention(string extension)
         {
-            switch ((extension ?? "").ToLowerInvariant())
+            switch (extension.ToLowerInvariant())
             {
                 case "jpg":
                 case "jpeg":
@@ -31,8 +31,6 @@ namespace BRIRAZO.Utility
                 case "flv":
                 case "mov":
                 case "mkv":
-                case "mpg":
-                case "mpeg":
                     return Extension.Video;
                 default:
                     return Extension.Other;

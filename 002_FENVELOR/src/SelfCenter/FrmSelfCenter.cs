@@ -36,6 +36,8 @@ namespace FENVELOR.SelfCenter
         public FrmSelfCenter()
         {
             InitializeComponent();
+
+            InitBtnBack();
         }
 
         public void ParentForm_eventMoveForm()
@@ -88,7 +90,10 @@ namespace FENVELOR.SelfCenter
                 {
                     if (web != null)
                     {
-                        Npoi2Excel.ImportExcel(pffd.FileName, 0);
+                        // The rows reach the callback the page names, as doChangeUrl's reply does.
+                        string callBack = (JsonConvert.DeserializeObject(jsonData) as JObject)["CallBack"].ToString();
+                        string rows = JsonConvert.SerializeObject(Npoi2Excel.ImportExcel(pffd.FileName, 0));
+                        web.ExecuteScriptAsync(callBack + "(" + JsonConvert.SerializeObject(rows) + ")");
                     }
                 }
             }
@@ -316,6 +321,14 @@ namespace FENVELOR.SelfCenter
         [DllImport("User32.dll", EntryPoint = "FindWindow")]
         public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 
+        private struct COPYDATASTRUCT
+        {
+            public IntPtr dwData;
+            public int cbData;
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string lpData;
+        }
+
         /// <summary>
         /// Page scripts call every public member of this class that lacks JavascriptIgnore through
         /// "dxweb". CefSharp runs these calls on its own thread, not the UI thread, which is why
@@ -489,6 +502,8 @@ namespace FENVELOR.SelfCenter
                 FENVELOR.Utility.Global.currentTeacher.SchoolName = schoolName;
                 FENVELOR.Utility.Global.SchoolID = schoolid;
                 FENVELOR.Utility.Global.SchoolName = schoolName;
+                // The cached container is the old school's: the next token or upload asks again.
+                StorageHelper.ClearSchoolStorageSAS();
                 TeacherLoginInfo tlf = FENVELOR.Utility.DBHelper.Instance.getUserInfo();
                 tlf.SchoolID = schoolid;
                 tlf.SchoolName = schoolName;
