@@ -44,10 +44,10 @@ namespace FENVELOR.Tests
             return Web(form);
         }
 
-        private static ChromiumWebBrowser Web(Control c) => c as ChromiumWebBrowser ?? c.Controls.Cast<Control>().Select(Web).FirstOrDefault(w => w != null);
+        internal static ChromiumWebBrowser Web(Control c) => c as ChromiumWebBrowser ?? c.Controls.Cast<Control>().Select(Web).FirstOrDefault(w => w != null);
 
         /// <summary>Runs call, which opens a modal window (ShowDialog blocks), and hands that window to act from a timer.</summary>
-        private static void OnModal(Action call, Action<Form> act)
+        internal static void OnModal(Action call, Action<Form> act)
         {
             using (var timer = new Timer { Interval = 50 })
             {

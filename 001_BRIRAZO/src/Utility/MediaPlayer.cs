@@ -111,14 +111,24 @@ namespace BRIRAZO.Utility
         }
 
         /// <summary>
-        /// 播放地址（http://…、file:///…）的媒体，开始播放时为 true
+        /// 播放地址（http://…、file:///…）的媒体。libvlc 异步打开媒体，这里等到打开完（最多 5 秒），
+        /// 之后时长可读、暂停有效；在播放时为 true
         /// </summary>
         public static bool NetWork_Media_Play(IntPtr instance, IntPtr player, string url)
         {
             IntPtr media = libvlc_media_new_location(instance, url);
             libvlc_media_player_set_media(player, media);
             libvlc_media_release(media);
-            return libvlc_media_player_play(player) == 0;
+            if (libvlc_media_player_play(player) != 0)
+            {
+                return false;
+            }
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (GetPlayerStats(player) < 3 && DateTime.Now < end)
+            {
+                System.Threading.Thread.Sleep(10);
+            }
+            return GetPlayerStats(player) == 3;
         }
 
         /// <summary>

@@ -487,14 +487,13 @@ namespace FENVELOR.SelfCenter
         }
 
         /// <summary>
-        /// Runs every 500 ms while playing, e.g. "00:01:05 / 00:03:20". The length is read again on
-        /// each tick: it is often still 0 right after the stream starts.
+        /// Runs every 500 ms while playing. videoDuration was fixed when the stream started, e.g.
+        /// "00:01:05 / 00:03:20".
         /// </summary>
         private void tmrTimer_Tick(object sender, EventArgs e)
         {
             var cur = MediaPlayer.GetMediaCurrentTime(vlcPlayer);
             string curHMS = IDHelper.DurationToHMS(cur);
-            videoDuration = IDHelper.DurationToHMS(MediaPlayer.GetMediaDuration(vlcPlayer));
             lblTimer.Text = curHMS + " / " + videoDuration;
         }
 

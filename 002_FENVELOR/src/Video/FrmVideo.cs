@@ -45,7 +45,7 @@ namespace FENVELOR.Video
 
             long duration = MediaPlayer.GetMediaDuration(vlcPlayer);
             
-            // Play starts asynchronously, so the length is often still 0 here; tmrTimer reads it again.
+            // Formatted once and reused by every tmrTimer tick.
             videoDuration = IDHelper.DurationToHMS(duration);
             tmrTimer.Enabled = true;
             tmrEnd.Enabled = true;
@@ -151,7 +151,6 @@ namespace FENVELOR.Video
         private void tmrTimer_Tick(object sender, EventArgs e)
         {
             string curtime = IDHelper.DurationToHMS(MediaPlayer.GetMediaCurrentTime(vlcPlayer));
-            videoDuration = IDHelper.DurationToHMS(MediaPlayer.GetMediaDuration(vlcPlayer));
 
             lblTimer.Text = curtime + " / " + videoDuration;
             // Counts 0..20 and wraps, so at 500 ms ticks it cycles every 21 ticks, about 10.5 s.
