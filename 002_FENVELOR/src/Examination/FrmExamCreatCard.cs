@@ -60,7 +60,7 @@ namespace FENVELOR.Examination
             //获取考试ID
             public string dxExamID()
             {
-                return JsonConvert.SerializeObject(new r<string>(mOwner.examID));
+                return JsonConvert.SerializeObject(new { examID = mOwner.examID });
             }
 
             // 生成答题卡
@@ -186,6 +186,7 @@ namespace FENVELOR.Examination
                     ChoiseLocalPic =
                         string.Format("{0}\\temp\\{1}.{2}", Environment.CurrentDirectory, Guid.NewGuid(),
                             Path.GetExtension(FilePath));
+                    Directory.CreateDirectory(Environment.CurrentDirectory + "\\temp"); // temp 文件夹此前可能不存在
                     File.Copy(FilePath, ChoiseLocalPic);
                 }
                 else
@@ -210,6 +211,7 @@ namespace FENVELOR.Examination
                 ChoiseLocalPic =
                     string.Format("{0}\\temp\\{1}.{2}", Environment.CurrentDirectory, Guid.NewGuid(),
                         Path.GetExtension(ChoiseFilePath));
+                Directory.CreateDirectory(Environment.CurrentDirectory + "\\temp"); // temp 文件夹此前可能不存在
                 File.Copy(ChoiseFilePath, ChoiseLocalPic);
 
             }
@@ -238,7 +240,8 @@ namespace FENVELOR.Examination
                 string examName = dataObj["examName"].ToString();
                 string Content = dataObj["content"].ToString();
                 string psdType = "A4";
-                string cardDir = string.Format("{0}\\card\\{1}\\", Environment.CurrentDirectory, examId);
+                // 二维码等图片经 GDI+ 保存，它不转换路径分隔符，故用本机的分隔符
+                string cardDir = Path.Combine(Environment.CurrentDirectory, "card", examId) + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(cardDir))
                 {
                     Directory.CreateDirectory(cardDir);
@@ -290,7 +293,6 @@ namespace FENVELOR.Examination
                         return false;
                     }
 
-                    System.Diagnostics.Process.Start(docxDialog.FileName);
                     string reqErrMsg = "";
                     try
                     {
@@ -298,6 +300,8 @@ namespace FENVELOR.Examination
                         {
                             NLogHelper.Error("答题卡页数更新失败：" + reqErrMsg);
                         }
+                        // 打开文件在页数更新之后：没有关联查看程序时 Process.Start 抛出异常
+                        System.Diagnostics.Process.Start(docxDialog.FileName);
                     }
                     catch (Exception err)
                     {
@@ -332,7 +336,8 @@ namespace FENVELOR.Examination
                 string examName = dataObj["examName"].ToString();
                 string Content = dataObj["content"].ToString();
                 string template = dataObj["template"].ToString();
-                string cardDir = string.Format("{0}\\card\\{1}\\", Environment.CurrentDirectory, examId);
+                // 二维码等图片经 GDI+ 保存，它不转换路径分隔符，故用本机的分隔符
+                string cardDir = Path.Combine(Environment.CurrentDirectory, "card", examId) + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(cardDir))
                 {
                     Directory.CreateDirectory(cardDir);
@@ -368,7 +373,6 @@ namespace FENVELOR.Examination
                         return false;
                     }
 
-                    System.Diagnostics.Process.Start(docxDialog.FileName);
                     var reqErrMsg = "";
                     try
                     {
@@ -376,6 +380,8 @@ namespace FENVELOR.Examination
                         {
                             NLogHelper.Error("答题卡页数更新失败：" + reqErrMsg);
                         }
+                        // 打开文件在页数更新之后：没有关联查看程序时 Process.Start 抛出异常
+                        System.Diagnostics.Process.Start(docxDialog.FileName);
                     }
                     catch (Exception err)
                     {
@@ -411,7 +417,8 @@ namespace FENVELOR.Examination
                 string examName = dataObj["examName"].ToString();
                 string Content = dataObj["content"].ToString();
                 string template = dataObj["template"].ToString();
-                string cardDir = string.Format("{0}\\card\\{1}\\", Environment.CurrentDirectory, examId);
+                // 二维码等图片经 GDI+ 保存，它不转换路径分隔符，故用本机的分隔符
+                string cardDir = Path.Combine(Environment.CurrentDirectory, "card", examId) + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(cardDir))
                 {
                     Directory.CreateDirectory(cardDir);
@@ -439,7 +446,6 @@ namespace FENVELOR.Examination
                         return false;
                     }
 
-                    System.Diagnostics.Process.Start(docxDialog.FileName);
                     var reqErrMsg = "";
                     try
                     {
@@ -447,6 +453,8 @@ namespace FENVELOR.Examination
                         {
                             NLogHelper.Error("答题卡页数更新失败：" + reqErrMsg);
                         }
+                        // 打开文件在页数更新之后：没有关联查看程序时 Process.Start 抛出异常
+                        System.Diagnostics.Process.Start(docxDialog.FileName);
                     }
                     catch (Exception err)
                     {
