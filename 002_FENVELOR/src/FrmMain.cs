@@ -99,11 +99,12 @@ namespace FENVELOR
             // 再次启动程序时激活本窗体
             if (Program.ProgramStarted != null)
             {
-                ThreadPool.RegisterWaitForSingleObject(Program.ProgramStarted, (state, timeout) => BeginInvoke(new Action(() =>
+                RegisteredWaitHandle started = ThreadPool.RegisterWaitForSingleObject(Program.ProgramStarted, (state, timeout) => BeginInvoke(new Action(() =>
                 {
                     WindowState = FormWindowState.Maximized;
                     Activate();
                 })), null, -1, false);
+                Disposed += (s, e) => started.Unregister(null);
             }
         }
 

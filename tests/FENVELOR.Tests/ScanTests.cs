@@ -63,16 +63,14 @@ namespace FENVELOR.Tests
                 image.Save(scan, ImageFormat.Jpeg);
             }
             File.WriteAllBytes(GlobalConfig.ScanImageDirectory, new byte[scan.Length]);
+            // the main window starts the watcher on that file
             FrmScan frmScan = OpenScan();
-            using (new MonitorScanImage())
+            // the new scan in one write, so that Mono's watcher reports one change
+            using (var file = new FileStream(GlobalConfig.ScanImageDirectory, FileMode.Open, FileAccess.Write))
             {
-                // the new scan in one write, so that Mono's watcher reports one change
-                using (var file = new FileStream(GlobalConfig.ScanImageDirectory, FileMode.Open, FileAccess.Write))
-                {
-                    file.Write(scan.ToArray(), 0, (int)scan.Length);
-                }
-                WaitFor(() => ((string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", "")).Contains("2468"));
+                file.Write(scan.ToArray(), 0, (int)scan.Length);
             }
+            WaitFor(() => ((string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", "")).Contains("2468"));
             Assert.Contains("\"WordsLocal\":\"SCAN 2468\"", (string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", ""));
         }
 
