@@ -1,92 +1,29 @@
-using CefSharp;
-using CefSharp.WinForms;
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-using FENVELOR.Utility;
-
 namespace FENVELOR.Assignment
 {
     /// <summary>
-    /// 作业解析
+    /// 作业解析：预览作业的窗体，页面另可取作业类型
     /// </summary>
-    public class FrmAssignmentStat : Form
+    public class FrmAssignmentStat : FrmAssignmentView
     {
-        private ChromiumWebBrowser web;
-        private Panel pnlMain;
-        public JSInteractionObj mInteraction;
-
-        public string mAssignmentID;
-        public string mAssignmentName;
         /// <summary>
         /// 2历史，3归档
         /// </summary>
         public string mAssignmentType;
 
-        public FrmAssignmentStat()
+        public FrmAssignmentStat() : base("作业解析", SchemeHandler.SchemeUrl.Url_assignment_stat)
         {
-            this.pnlMain = new Panel { Dock = DockStyle.Fill };
-            this.Controls.Add(this.pnlMain);
-            this.Text = "作业解析";
-            this.Load += new EventHandler(FrmAssignmentStat_Load);
         }
 
-        private void FrmAssignmentStat_Load(object sender, EventArgs e)
+        protected override JSInteractionObj CreateInteraction()
         {
-            web = new ChromiumWebBrowser(SchemeHandler.SchemeUrl.Url_assignment_stat)
-            {
-                Dock = DockStyle.Fill,
-                Parent = this.pnlMain,
-                BackColor = Color.White
-            };
-            mInteraction = new JSInteractionObj();
-            mInteraction.SetOwner(this);
-            mInteraction.SetChromeBrowser(web);
-            web.RegisterJsObject("dxweb", mInteraction);
-            web.MenuHandler = new MenuHandler();
+            return new StatInteractionObj();
         }
 
-        public class JSInteractionObj
+        public class StatInteractionObj : JSInteractionObj
         {
-            [JavascriptIgnore]
-            public ChromiumWebBrowser m_chromeBrowser { get; set; }
-
-            public FrmAssignmentStat m_Owner { get; set; }
-
-            public void SetOwner(FrmAssignmentStat f)
-            {
-                m_Owner = f;
-            }
-
-            [JavascriptIgnore]
-            public void SetChromeBrowser(ChromiumWebBrowser b)
-            {
-                m_chromeBrowser = b;
-            }
-
-            public string dxGetNewToken()
-            {
-                return Global.UserToken;
-            }
-
-            public void dxSetNewToken(string data)
-            {
-                Global.UserToken = data;
-            }
-
-            public string dxGetAssignmentID()
-            {
-                return m_Owner.mAssignmentID;
-            }
-
-            public string dxGetAssignmentName()
-            {
-                return m_Owner.mAssignmentName;
-            }
-
             public string dxGetAssignmentType()
             {
-                return m_Owner.mAssignmentType;
+                return ((FrmAssignmentStat)m_Owner).mAssignmentType;
             }
         }
     }

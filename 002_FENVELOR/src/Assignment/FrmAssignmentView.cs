@@ -12,6 +12,7 @@ namespace FENVELOR.Assignment
     /// </summary>
     public class FrmAssignmentView : Form
     {
+        private readonly string url;
         private ChromiumWebBrowser web;
         private Panel pnlMain;
         public JSInteractionObj mInteraction;
@@ -19,27 +20,37 @@ namespace FENVELOR.Assignment
         public string mAssignmentID;
         public string mAssignmentName;
 
-        public FrmAssignmentView()
+        public FrmAssignmentView() : this("预览作业", SchemeHandler.SchemeUrl.Url_assignment_view)
         {
+        }
+
+        protected FrmAssignmentView(string title, string url)
+        {
+            this.url = url;
             this.pnlMain = new Panel { Dock = DockStyle.Fill };
             this.Controls.Add(this.pnlMain);
-            this.Text = "预览作业";
+            this.Text = title;
             this.Load += new EventHandler(FrmAssignmentView_Load);
         }
 
         private void FrmAssignmentView_Load(object sender, EventArgs e)
         {
-            web = new ChromiumWebBrowser(SchemeHandler.SchemeUrl.Url_assignment_view)
+            web = new ChromiumWebBrowser(url)
             {
                 Dock = DockStyle.Fill,
                 Parent = this.pnlMain,
                 BackColor = Color.White
             };
-            mInteraction = new JSInteractionObj();
+            mInteraction = CreateInteraction();
             mInteraction.SetOwner(this);
             mInteraction.SetChromeBrowser(web);
             web.RegisterJsObject("dxweb", mInteraction);
             web.MenuHandler = new MenuHandler();
+        }
+
+        protected virtual JSInteractionObj CreateInteraction()
+        {
+            return new JSInteractionObj();
         }
 
         public class JSInteractionObj
