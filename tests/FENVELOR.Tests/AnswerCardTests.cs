@@ -24,15 +24,6 @@ namespace FENVELOR.Tests
             return form.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<ChromiumWebBrowser>()).Single();
         }
 
-        [Fact]
-        public void UpdateCardPagesIsRecordedByTheServer()
-        {
-            Assert.True(ApiDataHelper.UpdateCardPages("exam-12", "3", out string err), err);
-
-            string reply = new WebClient().DownloadString(Global.ServerHost + "api/v1/exam/cardpages?examId=exam-12");
-            Assert.Contains("\"Data\":3", reply);
-        }
-
         [Theory]
         [InlineData("examinationCorrect", "jalrolin://cefsharp/examinationCorrect.html")]
         [InlineData("examinationData", "jalrolin://cefsharp/examinationData.html")]

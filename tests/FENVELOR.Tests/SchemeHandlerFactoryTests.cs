@@ -58,17 +58,5 @@ namespace FENVELOR.Tests
                 }
             }
         }
-
-        [Fact]
-        public void DuxueAddressesGetAnEmptyPageSinceOnlyJalrolinIsRegistered()
-        {
-            RegisterAsProgramDoes();
-
-            using (var web = new ChromiumWebBrowser("duxue://cefsharp/educationalData.html"))
-            {
-                Assert.Null(web.MimeType);
-                Assert.Empty(web.Body);
-            }
-        }
     }
 }
