@@ -152,7 +152,7 @@ namespace FENVELOR
             {
                 if (other != form && !other.IsDisposed)
                 {
-                    other.Hide();
+                    HideModule(other);
                 }
             }
             form.Show();
@@ -181,10 +181,19 @@ namespace FENVELOR
             {
                 if (!form.IsDisposed)
                 {
-                    form.Hide();
+                    HideModule(form);
                 }
             }
             web.Load(url);
+        }
+
+        /// <summary>
+        /// 隐藏功能窗体，帮助视频随之暂停
+        /// </summary>
+        private static void HideModule(Form form)
+        {
+            (form as FENVELOR.SelfCenter.FrmSelfVideo)?.PausePlay();
+            form.Hide();
         }
 
         /// <summary>
@@ -217,12 +226,12 @@ namespace FENVELOR
             Global.ShowVideo = result.Data.ShowVideo;
             Global.VideoUrl = result.Data.VideoUrl;
             Global.tempInfo = null;
+            UpdateDirection.UpdateBaseData();
             Global.InitTempInfo();
             if (savePwd == Global.STR_TRUE)
             {
                 DBHelper.Instance.SaveUserInfo(new TeacherLoginInfo { UserName = account, Password = password, SchoolID = result.Data.SchoolID, SchoolName = result.Data.SchoolName, Autologin = Global.STR_FALSE, SavePwd = Global.STR_TRUE });
             }
-            new Thread(() => UpdateDirection.UpdateBaseData()) { IsBackground = true }.Start();
             RunOnUI(() =>
             {
                 foreach (Button button in _moduleButtons)
@@ -269,7 +278,7 @@ namespace FENVELOR
         public void ClearExamQuestion()
         {
             Global.RefreshExam = true;
-            web.ExecuteScriptAsync("ClearExamQuestion");
+            web.ExecuteScriptAsync("ClearExamQuestion()");
         }
     }
 }

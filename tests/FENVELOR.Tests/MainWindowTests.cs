@@ -1,4 +1,5 @@
 using System.Linq;
+using BRIRAZO.DB;
 using System.Windows.Forms;
 using FENVELOR.Utility;
 using FENVELOR.Wrong;
@@ -6,9 +7,9 @@ using Xunit;
 
 namespace FENVELOR.Tests
 {
-    /// <summary>The main window as Program creates it: login through its page's dxweb object, then a module button.</summary>
+    /// <summary>The main window as Program creates it, on the filled local database: login through its page's dxweb object, then module buttons.</summary>
     [Collection("Global teacher")]
-    public class MainWindowTests
+    public class MainWindowTests : IClassFixture<DBHelperTests.Dictionary>
     {
         [Fact]
         public void LoginSetsTheTeacherOnlyWithTheRightPasswordAndShowsTheModules()
@@ -18,6 +19,12 @@ namespace FENVELOR.Tests
                 main.Show();
                 Global.currentTeacher = null;
                 Global.UserToken = null;
+                Global.mBasket = null;
+                // as on a first start, no table of the dictionary is downloaded yet
+                foreach (sys_table table in DBHelper.DbBase().Select<sys_table>("from sys_table"))
+                {
+                    DBHelper.DbBase().Delete("sys_table", table.TableID);
+                }
 
                 string refused = main.mInteraction.dxLogin("teacher1", "wrong", "false");
                 Assert.Contains("账号或密码错误", refused);
@@ -29,11 +36,17 @@ namespace FENVELOR.Tests
                 Assert.Equal("teacher1", Global.currentTeacher.Teacher.Account);
                 Assert.False(string.IsNullOrEmpty(Global.UserToken));
                 Assert.Equal(Global.currentTeacher.Teacher.ID, Global.tempInfo.ID);
+                // the login has downloaded the whole dictionary before it answers
+                Assert.Equal(0, UpdateDirection.UpdateBaseData());
 
                 wrong.PerformClick();
                 FrmWrong frmWrong = Application.OpenForms.OfType<FrmWrong>().Single(f => f.Owner == main);
                 Assert.True(frmWrong.Visible);
                 Assert.Equal(FormBorderStyle.None, frmWrong.FormBorderStyle);
+
+                // the scan window finds the teacher's question basket in the dictionary the login filled
+                main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == "扫描").PerformClick();
+                Assert.NotNull(Global.mBasket);
             }
         }
     }

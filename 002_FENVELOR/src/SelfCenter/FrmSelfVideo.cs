@@ -575,7 +575,7 @@ namespace FENVELOR.SelfCenter
         /// </summary>
         public void PausePlay()
         {
-            if (MediaPlayer.MediaPlayer_IsPlaying(vlcPlayer))
+            if (vlcPlayer != IntPtr.Zero && MediaPlayer.MediaPlayer_IsPlaying(vlcPlayer))
             {
                 MediaPlayer.MediaPlayer_Pause(vlcPlayer);
 
