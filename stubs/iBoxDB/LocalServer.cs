@@ -77,6 +77,8 @@ namespace iBoxDB.LocalServer
 
     public class AutoBox
     {
+        /// <summary>Keeps an empty string as a key, as iBoxDB does (LiteDB's global mapper makes it null).</summary>
+        private static readonly BsonMapper Mapper = new BsonMapper { EmptyStringToNull = false };
         private readonly LiteDatabase store;
         private readonly Dictionary<string, string> keys;
 
@@ -127,7 +129,7 @@ namespace iBoxDB.LocalServer
 
         public T SelectKey<T>(string table, object key)
         {
-            BsonDocument doc = store.GetCollection(table).FindById(BsonMapper.Global.Serialize(key));
+            BsonDocument doc = store.GetCollection(table).FindById(Mapper.Serialize(key));
             return doc == null ? default(T) : JsonConvert.DeserializeObject<T>(doc["row"].AsString);
         }
 
@@ -152,7 +154,7 @@ namespace iBoxDB.LocalServer
 
         public bool Delete(string table, object key)
         {
-            return store.GetCollection(table).Delete(BsonMapper.Global.Serialize(key));
+            return store.GetCollection(table).Delete(Mapper.Serialize(key));
         }
 
         /// <summary>A box whose changes are kept until Commit writes them all in one transaction.</summary>
@@ -166,7 +168,7 @@ namespace iBoxDB.LocalServer
             object key = row.GetType().GetProperty(keys[table]).GetValue(row);
             return new BsonDocument
             {
-                ["_id"] = BsonMapper.Global.Serialize(key),
+                ["_id"] = Mapper.Serialize(key),
                 ["row"] = JsonConvert.SerializeObject(row)
             };
         }
