@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using BRIRAZO.Utility;
 using CCWin.SkinControl;
@@ -89,13 +88,7 @@ namespace FENVELOR.Tests
             File.WriteAllText(file, "课件");
             using (FrmResource form = Open())
             {
-                SelfCenterTests.OnModal(() => form.webResource.CallBoundMethod("dxweb", "dxSelectFile", "fileChosen"), dialog =>
-                {
-                    object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                    Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-                    ((ComboBox)field("fileNameComboBox")).Text = file;
-                    ((Button)field("openSaveButton")).PerformClick();
-                });
+                SelfCenterTests.OnModal(() => form.webResource.CallBoundMethod("dxweb", "dxSelectFile", "fileChosen"), dialog => SelfCenterTests.ChooseFile(dialog, file));
                 Assert.Equal("fileChosen('true',\"课件.txt\")", form.webResource.ExecutedScripts.Last());
 
                 JObject result = JObject.Parse((string)form.webResource.CallBoundMethod("dxweb", "dxUpdateResourceFileByHuawei"));

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -72,6 +73,23 @@ namespace FENVELOR.Tests
             }
             WaitFor(() => ((string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", "")).Contains("2468"));
             Assert.Contains("\"WordsLocal\":\"SCAN 2468\"", (string)frmScan.web.CallBoundMethod("dxweb", "dxGetScanList", ""));
+        }
+
+        [Fact]
+        public void WordExportWritesTheContentOnTheTemplateOfItsSizeAndColumns()
+        {
+            FrmScan frmScan = OpenScan();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
+            SelfCenterTests.OnModal(() => frmScan.web.CallBoundMethod("dxweb", "dxExportWord", "{'Content':'<p>Export 1357</p>','Size':'A4','Columns':'2','CallBack':'exported'}"),
+                dialog => SelfCenterTests.ChooseFile(dialog, file));
+            Assert.Contains("word文件导出成功", frmScan.web.ExecutedScripts.Last());
+            using (ZipArchive docx = ZipFile.OpenRead(file))
+            {
+                // the two-column A4 template, with the page's HTML in it
+                Assert.Contains("w:num=\"2\"", new StreamReader(docx.GetEntry("word/document.xml").Open()).ReadToEnd());
+                Assert.Contains("<p>Export 1357</p>", new StreamReader(docx.GetEntry("word/afchunk.mht").Open()).ReadToEnd());
+            }
+            File.Delete(file);
         }
 
         [Fact]

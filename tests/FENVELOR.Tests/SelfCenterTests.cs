@@ -65,6 +65,15 @@ namespace FENVELOR.Tests
             }
         }
 
+        /// <summary>Mono's file dialog: the file name typed into its box, then Open (or Save).</summary>
+        internal static void ChooseFile(Form dialog, string file)
+        {
+            object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            ((ComboBox)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
+        }
+
         [Fact]
         public void TextBookAndAccountChangeTheTeacher()
         {
@@ -98,14 +107,7 @@ namespace FENVELOR.Tests
             }
 
             ChromiumWebBrowser web = Open(new FrmSelfCenter());
-            OnModal(() => web.CallBoundMethod("dxweb", "dxExpertStudent", "{'CallBack':'showStudents'}"), dialog =>
-            {
-                // Mono's file dialog: the file name typed into its box, then Open.
-                object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-                ((ComboBox)field("fileNameComboBox")).Text = file;
-                ((Button)field("openSaveButton")).PerformClick();
-            });
+            OnModal(() => web.CallBoundMethod("dxweb", "dxExpertStudent", "{'CallBack':'showStudents'}"), dialog => ChooseFile(dialog, file));
             File.Delete(file);
 
             string rows = "[{\"学号\":\"30001\",\"姓名\":\"李明\"},{\"学号\":\"30002\",\"姓名\":\"王芳\"}]";
