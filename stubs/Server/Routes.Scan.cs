@@ -11,7 +11,8 @@ namespace FENVELOR.Server
         /// <summary>
         /// Scan paths. The Hanwang OCR service (Messages.Hanwang_Url + Hanwang_RelativeUrl) reads the posted
         /// image with Debian's tesseract. "My scans" records, the question searches (aft, boli) that look the
-        /// image's text up among the questions in data/scan.json, and the deep-recognition results kept per scan.
+        /// image's text up among the questions in data/scan.json, and the deep-recognition results kept per scan,
+        /// each found question's HTML put in the third-party store (HtmlFile). The behaviour records (syslog).
         /// </summary>
         public static void MapScan(WebApplication app, Store store)
         {
@@ -92,6 +93,10 @@ namespace FENVELOR.Server
                     copy["ID"] = Guid.NewGuid().ToString("N");
                     copy["ScanID"] = scanId;
                     copy["ThirdFlag"] = thirdFlag;
+                    // the found question's HTML, from its own content in data/scan.json, in the third-party store
+                    JsonNode own = store["scan"]["Questions"].AsArray().FirstOrDefault(s => (string)s["ThirdID"] == (string)copy["ThirdID"]) ?? copy;
+                    copy["HtmlFile"] = $"aft/{(string)own["ThirdID"] ?? (string)copy["ID"]}.html";
+                    PutThird((string)copy["HtmlFile"], $"<html><head><meta charset=\"utf-8\"></head><body>{(string)own["Topic"]}{(string)own["Answer"]}{(string)own["Analysis"]}</body></html>");
                     questions[(string)copy["ID"]] = copy;
                     saved.Add(copy);
                 }
@@ -126,6 +131,11 @@ namespace FENVELOR.Server
                 }).ToList();
                 return SaveDepth(scanId, "boli", list.Count > 0, list.Count > 0 ? "" : "未找到习题", list);
             });
+
+            // Behaviour records (SysLogHelper): each scan or OCR counted by its kind and type.
+            var logs = new ConcurrentDictionary<string, int>();
+            app.MapGet("/api/v1/syslog/{kind:regex(^(scanlog|ocrlog)$)}/{type:int}", (string kind, int type) =>
+                Results.Json(Ok(logs.AddOrUpdate($"{kind}/{type}", 1, (k, count) => count + 1).ToString())));
 
             app.MapGet("/api/v1/scan/thirdquestion", (string id) =>
                 questions.TryGetValue(id ?? "", out JsonNode q) ? Results.Json(Ok(q)) : Results.Json(Fail("习题不存在")));

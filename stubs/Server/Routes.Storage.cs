@@ -101,6 +101,17 @@ namespace FENVELOR.Server
                 return null;
             }
             string ObjectPath(string bucket, string key) => Path.Combine(obsDir, bucket, key);
+            // The third-party store the question searches fill: the same key in the OBS third bucket and the Azure third container.
+            PutThird = (key, html) =>
+            {
+                string path = ObjectPath((string)cfg["Buckets"]["Third"], key);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllText(path, html);
+                var put = new HttpRequestMessage(HttpMethod.Put, $"{blobHost}{containers["Third"]}/{key}{Sas("Third", "racwdl")}") { Content = new StringContent(html, Encoding.UTF8, "text/html") };
+                put.Headers.Add("x-ms-blob-type", "BlockBlob");
+                using var http = new HttpClient();
+                http.Send(put).EnsureSuccessStatusCode();
+            };
             app.MapPut("/obs/{bucket}/{**key}", async (HttpRequest req, string bucket, string key) =>
             {
                 IResult refused = Refused(req, bucket, key);
@@ -135,6 +146,9 @@ namespace FENVELOR.Server
                 return Results.NoContent();
             });
         }
+
+        /// <summary>Stores an HTML text at a key of the third-party store (set by MapStorage).</summary>
+        private static Action<string, string> PutThird;
 
         private const string SasVersion = "2018-03-28";
 
