@@ -1,6 +1,6 @@
 using System.Linq;
-using BRIRAZO.DB;
 using System.Windows.Forms;
+using BRIRAZO.DB;
 using FENVELOR.Utility;
 using FENVELOR.Wrong;
 using Xunit;
@@ -29,7 +29,8 @@ namespace FENVELOR.Tests
                 string refused = main.mInteraction.dxLogin("teacher1", "wrong", "false");
                 Assert.Contains("账号或密码错误", refused);
                 Assert.Null(Global.currentTeacher);
-                Button wrong = main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == "错题");
+                System.Func<string, Button> module = text => main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == text);
+                Button wrong = module("错题");
                 Assert.False(wrong.Visible);
 
                 Assert.Contains("\"IsSuccess\":true", main.mInteraction.dxLogin("teacher1", "123456", "false"));
@@ -45,7 +46,7 @@ namespace FENVELOR.Tests
                 Assert.Equal(FormBorderStyle.None, frmWrong.FormBorderStyle);
 
                 // the scan window finds the teacher's question basket in the dictionary the login filled
-                main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == "扫描").PerformClick();
+                module("扫描").PerformClick();
                 Assert.NotNull(Global.mBasket);
             }
         }
