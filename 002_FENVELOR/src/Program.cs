@@ -248,12 +248,14 @@ namespace FENVELOR
                     .Execute<BaseEntity<string>>(req2, isErrorToLogin: false);
                 if (rret == null || !rret.IsSuccess)
                 {
-                    serverHost = "http";
+                    // A failed secure test keeps https: the server traffic is never downgraded to
+                    // plain http.
+                    serverHost = "https";
                 }
             }
             catch (Exception)
             {
-                serverHost = "http";
+                serverHost = "https";
             }
             Global.ServerHost = Global.ServerHost.Replace("https", serverHost);
             Application.Run(new FrmMain());

@@ -53,6 +53,8 @@ namespace FENVELOR.Tests
                 Assert.Contains("\"token\":\"?sv=", (string)web.CallBoundMethod("dxweb", "dxPersonToken"));
                 Assert.Contains("/obs/", (string)web.CallBoundMethod("dxweb", "getHWSchoolToken"));
                 Assert.Equal("<img src=\"" + ConfigHelper.GetAppConfig("ServerHost") + "a.png\">", web.CallBoundMethod("dxweb", "dxPersonFullUrl", "<img src=\"a.png\">", 1));
+                // saved content with no image comes back as it was
+                Assert.Equal("<p>x + 1</p>", web.CallBoundMethod("dxweb", "dxPersonFullUrl", "<p>x + 1</p>", 1));
             }
         }
     }

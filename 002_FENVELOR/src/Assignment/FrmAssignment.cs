@@ -423,13 +423,13 @@ namespace FENVELOR.Assignment
                 web = new ChromiumWebBrowser(url)
                 {
                     Dock = DockStyle.Fill,
-                    Parent = this.pnlMain,
                     BackColor = Color.White
                 };
                 mInteraction = new JSInteractionObj();
                 mInteraction.SetOwner(this);
                 mInteraction.SetChromeBrowser(web);
                 web.RegisterJsObject("dxweb", mInteraction);
+                web.Parent = this.pnlMain;
                 web.MenuHandler = new MenuHandler();
                 web.DownloadHandler = new DownloadHandler();
             }
@@ -785,6 +785,7 @@ namespace FENVELOR.Assignment
             {
                 AzureFileOperEntity result = new AzureFileOperEntity();
                 OpenFileDialog op = new OpenFileDialog();
+                op.RestoreDirectory = true;
                 op.Title = "请选择要上传的资料";
                 // Type 2 accepts only mp4 files, and types 1 and 3 accept any file. Any other type
                 // leaves Filter unset.

@@ -57,13 +57,13 @@ namespace FENVELOR.Assignment
             web = new ChromiumWebBrowser(url)
             {
                 Dock = DockStyle.Fill,
-                Parent = this.pnlMain,
                 BackColor = Color.White
             };
             mInteraction = new JSInteractionObj();
             mInteraction.SetOwner(this);
             mInteraction.SetChromeBrowser(web);
             web.RegisterJsObject("dxweb", mInteraction);
+            web.Parent = this.pnlMain;
             web.MenuHandler = new MenuHandler();
             // Files the page downloads go to .\html\.
             web.DownloadHandler = new DownloadHandler(this);

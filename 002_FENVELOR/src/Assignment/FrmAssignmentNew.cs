@@ -59,9 +59,10 @@ namespace FENVELOR.Assignment
             Controls.Add(pnlMain);
             Load += (s, e) =>
             {
-                web = new ChromiumWebBrowser(Url_Card) { Dock = DockStyle.Fill, Parent = pnlMain, BackColor = Color.White };
+                web = new ChromiumWebBrowser(Url_Card) { Dock = DockStyle.Fill, BackColor = Color.White };
                 mInteraction = new JSInteractionObj { m_chromeBrowser = web, m_Owner = this };
                 web.RegisterJsObject("dxweb", mInteraction, true);
+                web.Parent = pnlMain;
                 web.MenuHandler = new MenuHandler();
             };
         }

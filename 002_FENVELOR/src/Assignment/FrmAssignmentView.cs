@@ -38,13 +38,13 @@ namespace FENVELOR.Assignment
             web = new ChromiumWebBrowser(url)
             {
                 Dock = DockStyle.Fill,
-                Parent = this.pnlMain,
                 BackColor = Color.White
             };
             mInteraction = CreateInteraction();
             mInteraction.SetOwner(this);
             mInteraction.SetChromeBrowser(web);
             web.RegisterJsObject("dxweb", mInteraction);
+            web.Parent = this.pnlMain;
             web.MenuHandler = new MenuHandler();
         }
 

@@ -148,12 +148,12 @@ namespace FENVELOR.Examination
             {
                 web = new ChromiumWebBrowser(url);
                 web.Dock = DockStyle.Fill;
-                web.Parent = pnlMain;
                 web.BackColor = Color.White;
                 mInteraction = new JSInteractionObj();
                 mInteraction.SetOwner(this);
                 mInteraction.SetChromeBrowser(web);
                 web.RegisterJsObject("dxweb", mInteraction, true);
+                web.Parent = pnlMain;
                 web.MenuHandler = new Utility.MenuHandler();
             }
             else
@@ -178,6 +178,7 @@ namespace FENVELOR.Examination
             else
             {
                 OpenFileDialog dlg = new OpenFileDialog();
+                dlg.RestoreDirectory = true;
                 dlg.Title = "请选择要插入的本地图片";
                 dlg.Filter = "图片文件|*.jpg;*.bmp;*.png";
                 if (dlg.ShowDialog() == DialogResult.OK && web != null)
@@ -281,6 +282,7 @@ namespace FENVELOR.Examination
                 string errMsg="";
                 string pdfName = "";
                 SaveFileDialog docxDialog = new SaveFileDialog();
+                docxDialog.RestoreDirectory = true;
                 docxDialog.Title = "请选择要保存的路径";
                 docxDialog.Filter = "word文件|*.docx";
                 docxDialog.FileName = examName;
@@ -361,6 +363,7 @@ namespace FENVELOR.Examination
                 string errMsg = "";
                 var docxName = "";
                 SaveFileDialog docxDialog = new SaveFileDialog();
+                docxDialog.RestoreDirectory = true;
                 docxDialog.Title = "请选择要保存的路径";
                 docxDialog.Filter = "word文件|*.docx";
                 docxDialog.FileName = examName;
@@ -434,6 +437,7 @@ namespace FENVELOR.Examination
                 string errMsg = "";
                 var docxName = "";
                 SaveFileDialog docxDialog = new SaveFileDialog();
+                docxDialog.RestoreDirectory = true;
                 docxDialog.Title = "请选择要保存的路径";
                 docxDialog.Filter = "word文件|*.docx";
                 docxDialog.FileName = examName;

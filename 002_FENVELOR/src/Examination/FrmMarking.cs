@@ -57,7 +57,6 @@ namespace FENVELOR.Examination
                 web = new ChromiumWebBrowser(url);
 
                 this.web.Dock = DockStyle.Fill;
-                this.web.Parent = this.pnlMain;
                 this.web.BackColor = Color.White;
                 mInteraction = new JSInteractionObj();
                 mInteraction.SetOwner(this);
@@ -65,6 +64,7 @@ namespace FENVELOR.Examination
                 // Page scripts call the public members below through the name dxweb, so renaming
                 // it breaks every page that uses it.
                 this.web.RegisterJsObject("dxweb", mInteraction, true);
+                this.web.Parent = this.pnlMain;
                 //将当前类的右键菜单关闭操作可以开启
                 web.MenuHandler = new MenuHandler();
             }
@@ -166,8 +166,9 @@ namespace FENVELOR.Examination
                 switch (position)
                 {
                     case 1:
-                        // With no src=" in data the result is empty, not data. A null data throws
+                        // With no src=" in data the result is data unchanged. A null data throws
                         // here.
+                        strres = data;
                         if (data.Contains("src=\""))
                         {
                             // Every src=" gets the host prefix, for example src="a/b.png" becomes

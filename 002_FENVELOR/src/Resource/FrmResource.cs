@@ -239,11 +239,11 @@ namespace FENVELOR.Resource
             {
                 webResource = new ChromiumWebBrowser(url);
                 webResource.Dock = DockStyle.Fill;
-                webResource.Parent = pnlResource;
                 mInResource = new JSInteractionSpace();
                 mInResource.SetOwner(this);
                 mInResource.SetChromeBrowser(webResource);
                 webResource.RegisterJsObject("dxweb", mInResource);
+                webResource.Parent = pnlResource;
                 webResource.MenuHandler = new MenuHandler();
             }
             else
@@ -265,11 +265,11 @@ namespace FENVELOR.Resource
             {
                 webReference = new ChromiumWebBrowser(url);
                 webReference.Dock = DockStyle.Fill;
-                webReference.Parent = pnlReference;
                 mInReference = new JSInteractionSpace();
                 mInReference.SetOwner(this);
                 mInReference.SetChromeBrowser(webReference);
                 webReference.RegisterJsObject("dxweb", mInReference);
+                webReference.Parent = pnlReference;
                 webReference.MenuHandler = new MenuHandler();
             }
             else
@@ -287,11 +287,11 @@ namespace FENVELOR.Resource
             {
                 webSchool = new ChromiumWebBrowser(url);
                 webSchool.Dock = DockStyle.Fill;
-                webSchool.Parent = pnlSchool;
                 mInSchool = new JSInteractionSpace();
                 mInSchool.SetOwner(this);
                 mInSchool.SetChromeBrowser(webSchool);
                 webSchool.RegisterJsObject("dxweb", mInSchool);
+                webSchool.Parent = pnlSchool;
                 webSchool.MenuHandler = new MenuHandler();
             }
             else
@@ -314,11 +314,11 @@ namespace FENVELOR.Resource
             {
                 webMy = new ChromiumWebBrowser(url);
                 webMy.Dock = DockStyle.Fill;
-                webMy.Parent = pnlMy;
                 mInMy = new JSInteractionSpace();
                 mInMy.SetOwner(this);
                 mInMy.SetChromeBrowser(webMy);
                 webMy.RegisterJsObject("dxweb", mInMy);
+                webMy.Parent = pnlMy;
                 webMy.MenuHandler = new MenuHandler();
             }
             else
@@ -504,6 +504,7 @@ namespace FENVELOR.Resource
             string fileExt = jobject["FileExt"].ToString();
             string callback = jobject["CallBack"].ToString();
             SaveFileDialog s = new SaveFileDialog();
+            s.RestoreDirectory = true;
             s.Title = "请选择要保存的路径";
             s.Filter = "资源文件|*." + fileExt;
             s.FileName = fileName;
@@ -634,6 +635,7 @@ namespace FENVELOR.Resource
             string filePath = jobject["FilePath"].ToString();
             string fileExt = jobject["FileExt"].ToString();
             SaveFileDialog s = new SaveFileDialog();
+            s.RestoreDirectory = true;
             s.Title = "请选择要保存的路径";
             s.Filter = "资源文件|*." + fileExt;
             s.FileName = fileName;
@@ -748,6 +750,7 @@ namespace FENVELOR.Resource
             string filePath = jobject["FilePath"].ToString();
             string fileExt = jobject["FileExt"].ToString();
             SaveFileDialog s = new SaveFileDialog();
+            s.RestoreDirectory = true;
             s.Title = "请选择要保存的路径";
             s.Filter = "资源文件|*." + fileExt;
             s.FileName = fileName;
@@ -786,6 +789,7 @@ namespace FENVELOR.Resource
                 return;
             }
             OpenFileDialog s = new OpenFileDialog();
+            s.RestoreDirectory = true;
             s.Title = "请选择要上传的资料";
             s.Filter = "资源文件|*.*";
             if (s.ShowDialog() == DialogResult.OK)

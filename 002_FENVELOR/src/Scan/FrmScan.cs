@@ -591,13 +591,13 @@ namespace FENVELOR.Scan
                 web = new ChromiumWebBrowser(url)
                 {
                     Dock = System.Windows.Forms.DockStyle.Fill,
-                    Parent = this.pnlMain,
                     BackColor = Color.White,
                 };
                 mInteraction = new JSInteractionObj();
                 mInteraction.SetOwner(this);
                 mInteraction.SetChromeBrowser(web);
                 web.RegisterJsObject("dxweb", mInteraction, true);
+                web.Parent = this.pnlMain;
                 web.MenuHandler = new MenuHandler();
                 web.DownloadHandler = new DownloadHandler();
                 return;
@@ -654,6 +654,7 @@ namespace FENVELOR.Scan
         private void btnLocaImgScan_Click(object sender, EventArgs e)
         {
             OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.RestoreDirectory = true;
             fileDialog.Title = "请选择要打开的图片文件";
             //设置文件类型 
             fileDialog.Filter = "图片文件|*.jpg;*.jpeg;*.png;*.bmp;";
@@ -811,6 +812,7 @@ namespace FENVELOR.Scan
             }
             //这里是窗体线程
             SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.RestoreDirectory = true;
             BRIRAZO.DB.ScanInfo scanInfo = DBHelper.Instance.getScanInfo(data);
             fileDialog.Filter = "图片文件|*.jpeg;*.jpg;*.png;*.bmp;*.gif;";
             fileDialog.FileName = string.Format("{0}{1}", "新建图片", Path.GetExtension(scanInfo.FilePath));
@@ -856,6 +858,7 @@ namespace FENVELOR.Scan
             }
             //这里是窗体线程
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.Title = "请选择要保存的路径";
             saveFileDialog1.Filter = "文本文件(*.txt)|*.txt";
             saveFileDialog1.FileName = "新建文件";
@@ -919,6 +922,7 @@ namespace FENVELOR.Scan
             }
             //这里是窗体线程
             SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.RestoreDirectory = true;
             fileDialog.Filter = "图片文件|*.jpeg;*.jpg;*.png;*.bmp;*.gif;";
             fileDialog.FileName = string.Format("{0}{1}", "新建图片", Path.GetExtension(picurl));
             DialogResult result = fileDialog.ShowDialog();
@@ -982,6 +986,7 @@ namespace FENVELOR.Scan
             }
             //这里是窗体线程
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.Title = "请选择要保存的路径";
             saveFileDialog1.Filter = "文本文件(*.txt)|*.txt";
             saveFileDialog1.FileName = "新建文件";
@@ -1006,6 +1011,7 @@ namespace FENVELOR.Scan
             var TxtContent = j["TxtContent"].ToString();
             var ImagePath = j["ImagePath"].ToString();
             SaveFileDialog _saveFileDialog = new SaveFileDialog();
+            _saveFileDialog.RestoreDirectory = true;
             _saveFileDialog.Filter = "word文件(*.docx) | *.docx";
             _saveFileDialog.FileName = string.Format("{0}.docx", IDHelper.GetGuidString());
             DialogResult result = _saveFileDialog.ShowDialog();
@@ -1334,6 +1340,7 @@ namespace FENVELOR.Scan
             string outMessage = "";
             //这里是窗体线程
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.Title = "请选择要保存的路径";
             saveFileDialog1.Filter = "word文件|*.docx";
             saveFileDialog1.FileName = "深度识别习题";
@@ -1392,6 +1399,7 @@ namespace FENVELOR.Scan
             string outMessage = "";
             //这里是窗体线程
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.Title = "请选择要保存的路径";
             saveFileDialog1.Filter = "word文件|*.docx";
             saveFileDialog1.FileName = "深度识别习题";
@@ -1782,6 +1790,7 @@ namespace FENVELOR.Scan
             var CallBack = j["CallBack"].ToString();
             var fileTemp = Size + ((Columns == "2") ? "2" : "");
             SaveFileDialog _saveFileDialog = new SaveFileDialog();
+            _saveFileDialog.RestoreDirectory = true;
             _saveFileDialog.Title = "请选择要保存的路径";
             _saveFileDialog.Filter = "word文件|*.docx";
             _saveFileDialog.FileName = "内容导出";

@@ -75,7 +75,6 @@ namespace FENVELOR.SelfCenter
                 this.web = new CefSharp.WinForms.ChromiumWebBrowser(url)
                 {
                     Dock = DockStyle.Fill,
-                    Parent = this.pnlMain,
                     BackColor = Color.White
                 };
 
@@ -88,6 +87,7 @@ namespace FENVELOR.SelfCenter
                 // browser initialises, so it is done once, right after creation, and never on
                 // later loads.
                 web.RegisterJsObject("dxweb", this.mInteraction, true);
+                web.Parent = this.pnlMain;
 
                 web.MenuHandler = new FENVELOR.Utility.MenuHandler();
             }

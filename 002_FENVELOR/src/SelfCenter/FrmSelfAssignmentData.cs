@@ -40,7 +40,7 @@ namespace FENVELOR.SelfCenter
         {
             if (web == null)
             {
-                web = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill, Parent = pnlMain, BackColor = Color.White };
+                web = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill, BackColor = Color.White };
                 mInteraction = new JSInteractionObj();
                 // The owner must be set before the page loads, or dxGetClassId and dxFinish throw
                 // on a null owner.
@@ -49,6 +49,7 @@ namespace FENVELOR.SelfCenter
                 // The object is bound once, when the browser is created. Later loads reuse the
                 // browser, so the page can keep calling dxweb without binding it again.
                 web.RegisterJsObject("dxweb", mInteraction, true);
+                web.Parent = pnlMain;
                 web.MenuHandler = new MenuHandler();
             }
             else

@@ -57,13 +57,15 @@ namespace FENVELOR.SelfCenter
                 web = new ChromiumWebBrowser(url)
                 {
                     Dock = DockStyle.Fill,
-                    Parent = pnlMain,
                     BackColor = Color.White
                 };
                 mInteraction = new JSInteractionObj();
                 mInteraction.SetOwner(this);
                 mInteraction.SetChromeBrowser(web);
                 web.RegisterJsObject("dxweb", mInteraction, true);
+                // Put in the panel only now: the browser is created with its window, and dxweb
+                // must be registered before that.
+                web.Parent = pnlMain;
                 web.MenuHandler = new Utility.MenuHandler();
             }
             else
@@ -84,6 +86,7 @@ namespace FENVELOR.SelfCenter
             else
             {
                 OpenFileDialog pffd = new OpenFileDialog();
+                pffd.RestoreDirectory = true;
                 pffd.Title = "请选择要上传的资料";
                 pffd.Filter = "excel文件|*.xls;*.xlsx";
                 if (pffd.ShowDialog() == DialogResult.OK)

@@ -47,9 +47,10 @@ namespace FENVELOR.SelfCenter
 
         private void FrmSelfClassDialog_Load(object sender, EventArgs e)
         {
-            web = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill, Parent = pnlMain, BackColor = Color.White };
+            web = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill, BackColor = Color.White };
             mInteraction = new JSInteractionObj();
             web.RegisterJsObject("dxweb", mInteraction, true);
+            web.Parent = pnlMain;
             web.MenuHandler = new MenuHandler();
         }
 

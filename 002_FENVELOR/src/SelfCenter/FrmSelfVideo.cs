@@ -96,7 +96,6 @@ namespace FENVELOR.SelfCenter
                 web = new ChromiumWebBrowser(url)
                 {
                     Dock = DockStyle.Fill,
-                    Parent = pnlMain,
                     BackColor = Color.White
                 };
 
@@ -107,6 +106,7 @@ namespace FENVELOR.SelfCenter
                 // The page reaches mInteraction as "dxweb". Members marked JavascriptIgnore are
                 // not exposed to it.
                 web.RegisterJsObject("dxweb", mInteraction);
+                web.Parent = pnlMain;
 
                 web.MenuHandler = new Utility.MenuHandler();
             }

@@ -400,13 +400,13 @@ namespace FENVELOR.Space
             {
                 webResource = new ChromiumWebBrowser(url)
                 {
-                    Dock = DockStyle.Fill,
-                    Parent = pnlResource
+                    Dock = DockStyle.Fill
                 };
                 mInResource = new JSInteractionSpace();
                 mInResource.SetOwner(this);
                 mInResource.SetChromeBrowser(webResource);
                 webResource.RegisterJsObject("dxweb", mInResource);
+                webResource.Parent = pnlResource;
                 webResource.MenuHandler = new MenuHandler();
             }
             else
@@ -424,14 +424,14 @@ namespace FENVELOR.Space
             {
                 webReference = new ChromiumWebBrowser(url)
                 {
-                    Dock = DockStyle.Fill,
-                    Parent = pnlReference
+                    Dock = DockStyle.Fill
                 };
 
                 mInReference = new JSInteractionSpace();
                 mInReference.SetOwner(this);
                 mInReference.SetChromeBrowser(webReference);
                 webReference.RegisterJsObject("dxweb", mInReference);
+                webReference.Parent = pnlReference;
                 webReference.MenuHandler = new MenuHandler();
             }
         }
@@ -441,13 +441,13 @@ namespace FENVELOR.Space
             {
                 webSchool = new ChromiumWebBrowser(url)
                 {
-                    Dock = DockStyle.Fill,
-                    Parent = pnlSchool
+                    Dock = DockStyle.Fill
                 };
                 mInSchool = new JSInteractionSpace();
                 mInSchool.SetOwner(this);
                 mInSchool.SetChromeBrowser(webSchool);
                 webSchool.RegisterJsObject("dxweb", mInSchool);
+                webSchool.Parent = pnlSchool;
                 webSchool.MenuHandler = new MenuHandler();
             }
             else
@@ -466,14 +466,14 @@ namespace FENVELOR.Space
             {
                 webMy = new ChromiumWebBrowser(url)
                 {
-                    Dock = DockStyle.Fill,
-                    Parent = pnlMy
+                    Dock = DockStyle.Fill
                 };
                
                 mInMy = new JSInteractionSpace();
                 mInMy.SetOwner(this);
                 mInMy.SetChromeBrowser(webMy);
                 webMy.RegisterJsObject("dxweb", mInMy);
+                webMy.Parent = pnlMy;
                 webMy.MenuHandler = new MenuHandler();
             }
             else
@@ -620,6 +620,7 @@ namespace FENVELOR.Space
                 string sCallBack = j["CallBack"].ToString();
 
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                saveFileDialog1.RestoreDirectory = true;
                 saveFileDialog1.Title = "请选择要保存的路径";
                 saveFileDialog1.Filter = "资源文件|*." + sFileExt;
                 saveFileDialog1.FileName = sFileName;
@@ -731,6 +732,7 @@ namespace FENVELOR.Space
 
 
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                saveFileDialog1.RestoreDirectory = true;
                 saveFileDialog1.Title = "请选择要保存的路径";
                 saveFileDialog1.Filter = "资源文件|*." + sFileExt;
                 saveFileDialog1.FileName = sFileName;
@@ -818,6 +820,7 @@ namespace FENVELOR.Space
                 string sFileExt = j["FileExt"].ToString();// 文件的扩展名                
                
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                saveFileDialog1.RestoreDirectory = true;
                 saveFileDialog1.Title = "请选择要保存的路径";
                 saveFileDialog1.Filter = "资源文件|*." + sFileExt;
                 saveFileDialog1.FileName = sFileName;
@@ -852,6 +855,7 @@ namespace FENVELOR.Space
             else
             {
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
+                openFileDialog1.RestoreDirectory = true;
                 openFileDialog1.Title = "请选择要上传的资料";
                 openFileDialog1.Filter = "资源文件|*.*";
                 string sMsg;

@@ -33,10 +33,11 @@ namespace FENVELOR.Space
 
         private void LoadUrl(string url)
         {
-            web = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill, Parent = pnlMain, BackColor = Color.White };
+            web = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill, BackColor = Color.White };
             mInteraction = new JSInteractionObj();
             mInteraction.SetOwner(this);
             web.RegisterJsObject("dxweb", mInteraction);
+            web.Parent = pnlMain;
             web.MenuHandler = new MenuHandler();
         }
 

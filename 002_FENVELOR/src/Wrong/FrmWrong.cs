@@ -134,12 +134,12 @@ namespace FENVELOR.Wrong
             {
                 web = new ChromiumWebBrowser(url);
                 web.Dock = DockStyle.Fill;
-                web.Parent = pnlMain;
                 web.BackColor = Color.White;
                 mInteraction = new JSInteractionObj();
                 mInteraction.SetOwner(this);
                 mInteraction.SetChromeBrowser(web);
                 web.RegisterJsObject("dxweb", mInteraction);
+                web.Parent = pnlMain;
                 web.MenuHandler = new Utility.MenuHandler();
             }
             else

@@ -91,6 +91,8 @@ namespace CefSharp.WinForms
         /// Makes the public methods of <paramref name="objectToBind"/> reachable as
         /// <paramref name="name"/>, without those marked [JavascriptIgnore]; method names start with
         /// a lower-case letter when <paramref name="camelCaseJavascriptNames"/> (CefSharp's default).
+        /// As in CefSharp, the browser is created with the control's window handle, and an object
+        /// registered after that is refused.
         /// </summary>
         public void RegisterJsObject(string name, object objectToBind, bool camelCaseJavascriptNames = true)
         {
@@ -101,6 +103,10 @@ namespace CefSharp.WinForms
             if (objectToBind == null)
             {
                 throw new ArgumentNullException("objectToBind");
+            }
+            if (IsHandleCreated)
+            {
+                throw new InvalidOperationException("The browser was created with the control's window: objects are registered before that.");
             }
             lock (boundObjects)
             {
