@@ -2,7 +2,7 @@
 // (db1.box) and the teacher's own data (db2.box) in. Only the members DBHelper and UpdateDirection
 // call are here. Each DB is one LiteDB file db<address>.box under the root folder; a table is a
 // LiteDB collection whose documents hold a row's key (_id) and its JSON text (row). The program's
-// query strings ("from T [where] F==? & G<? ...") are parsed here and evaluated on the stored rows.
+// query strings ("from T where F==? & G<? ...") are parsed here and evaluated on the stored rows.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -91,7 +91,7 @@ namespace iBoxDB.LocalServer
         /// <summary>The rows of the query's table that meet every condition, the n-th ? taking args[n].</summary>
         public List<T> Select<T>(string ql, params object[] args)
         {
-            Match query = Regex.Match(ql, @"^\s*from\s+(\w+)(?:\s+(?:where\s+)?(.+))?$");
+            Match query = Regex.Match(ql, @"^\s*from\s+(\w+)(?:\s+where\s+(.+))?$");
             if (!query.Success)
             {
                 throw new ArgumentException("unreadable query: " + ql);

@@ -70,6 +70,8 @@ namespace FENVELOR.Tests
             Assert.Equal(new[] { "3012-1-7A-1", "3012-1-7A-1-1", "3012-1-7A-1-2", "3012-1-7A-2" }, chapters);
             var books = JArray.Parse(DBHelper.Instance.JsonMTBookFull(null, 3012, 1)).Select(b => (string)b["ID"]);
             Assert.Equal(new[] { "3012-1-7A", "3012-1-7B" }, books);
+            // every book sharing a book's stage-subject and version
+            Assert.Equal(new[] { "3012-1-7A", "3012-1-7B", "3012-1-8A" }, JArray.Parse(DBHelper.Instance.JsonMTBookByID("3012-1-7A")).Select(b => (string)b["ID"]));
         }
 
         [Fact]

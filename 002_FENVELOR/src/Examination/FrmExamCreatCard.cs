@@ -133,7 +133,7 @@ namespace FENVELOR.Examination
             if (this.InvokeRequired)
             {
                 JsToFormParamCallBack d = new JsToFormParamCallBack(doFinish);
-                this.Invoke(d);
+                this.BeginInvoke(d);
             }
             else
             {

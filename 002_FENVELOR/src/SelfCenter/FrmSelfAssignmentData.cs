@@ -75,12 +75,12 @@ namespace FENVELOR.SelfCenter
         private void doFinish()
         {
             // The page calls dxFinish on a CefSharp thread, not the UI thread, so the call is
-            // passed to the UI thread with Invoke before Close runs. Invoke waits until the form
-            // has closed.
+            // passed to the UI thread with BeginInvoke before Close runs. BeginInvoke returns at
+            // once, so the browser thread is not held while Close disposes the browser.
             if (this.InvokeRequired)
             {
                 JsToFormParamCallBack backcall = new JsToFormParamCallBack(doFinish);
-                this.Invoke(backcall);
+                this.BeginInvoke(backcall);
                 return;
             }
             this.Close();

@@ -599,7 +599,7 @@ namespace FENVELOR.Utility
 
         public string JsonMTBookByID(string bookID)
         {
-            var mtbooks = dbB.Select<mt_book>("from mt_book ID==?", bookID);
+            var mtbooks = dbB.Select<mt_book>("from mt_book where ID==?", bookID);
             if (mtbooks == null || mtbooks.Count == 0)
             {
                 return "";
@@ -615,7 +615,7 @@ namespace FENVELOR.Utility
         public string JsonMTChapter(string bookID)
         {
             // Only chapters with Kind below 3 are returned, ordered by Sort.
-            var mtChapters = dbB.Select<mt_chapter>("from mt_chapter BookID==? & Kind<?", bookID, 3);
+            var mtChapters = dbB.Select<mt_chapter>("from mt_chapter where BookID==? & Kind<?", bookID, 3);
             if (mtChapters == null)
             {
                 return "";
