@@ -90,16 +90,21 @@ namespace FENVELOR.Tests
         [Fact]
         public void ImportedStudentsReachThePage()
         {
-            // The table starts in column B under a blank first row.
+            // The table starts in column B under a blank first row, a year heads its third column
+            // and a blank row parts the two students.
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             var book = new XSSFWorkbook();
             var sheet = book.CreateSheet();
-            string[][] cells = { new[] { "学号", "姓名" }, new[] { "30001", "李明" }, new[] { "30002", "王芳" } };
+            string[][] cells = { new[] { "学号", "姓名" }, new[] { "30001", "李明" }, null, new[] { "30002", "王芳" } };
             for (int i = 0; i < cells.Length; i++)
             {
-                var row = sheet.CreateRow(i + 1);
-                row.CreateCell(1).SetCellValue(cells[i][0]);
-                row.CreateCell(2).SetCellValue(cells[i][1]);
+                if (cells[i] != null)
+                {
+                    var row = sheet.CreateRow(i + 1);
+                    row.CreateCell(1).SetCellValue(cells[i][0]);
+                    row.CreateCell(2).SetCellValue(cells[i][1]);
+                    row.CreateCell(3).SetCellValue(i == 0 ? 2024 : 90 + i);
+                }
             }
             using (var stream = File.Create(file))
             {
@@ -110,7 +115,7 @@ namespace FENVELOR.Tests
             OnModal(() => web.CallBoundMethod("dxweb", "dxExpertStudent", "{'CallBack':'showStudents'}"), dialog => ChooseFile(dialog, file));
             File.Delete(file);
 
-            string rows = "[{\"学号\":\"30001\",\"姓名\":\"李明\"},{\"学号\":\"30002\",\"姓名\":\"王芳\"}]";
+            string rows = "[{\"学号\":\"30001\",\"姓名\":\"李明\",\"2024\":\"91\"},{\"学号\":\"30002\",\"姓名\":\"王芳\",\"2024\":\"93\"}]";
             Assert.Equal("showStudents(" + JsonConvert.SerializeObject(rows) + ")", web.ExecutedScripts.Last());
         }
 

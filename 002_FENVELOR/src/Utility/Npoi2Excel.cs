@@ -48,13 +48,17 @@ namespace FENVELOR.Utility
                             int cellCount = headerRow.LastCellNum;
                             for (int j = headerRow.FirstCellNum; j < cellCount; j++)
                             {
-                                DataColumn column = new DataColumn(headerRow.GetCell(j).StringCellValue);
+                                // An empty or numeric heading is read as its text.
+                                DataColumn column = new DataColumn(Convert.ToString(headerRow.GetCell(j)));
                                 tb.Columns.Add(column);
                             }
 
                             for (int i = sheet.FirstRowNum + 1; i <= sheet.LastRowNum; i++)
                             {
                                 IRow row = sheet.GetRow(i);
+                                // A blank row inside the data is skipped.
+                                if (row == null)
+                                    continue;
                                 DataRow dataRow = tb.NewRow();
                                 for (int j = headerRow.FirstCellNum; j < cellCount; j++)
                                 {
@@ -77,7 +81,8 @@ namespace FENVELOR.Utility
             }
             catch (Exception)
             {
-                return tb;
+                // A file that cannot be read gives no table, not the rows read so far.
+                return null;
             }
             finally
             {
