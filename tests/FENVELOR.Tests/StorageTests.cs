@@ -61,6 +61,14 @@ namespace FENVELOR.Tests
         }
 
         [Fact]
+        public void DownloadAnsweredWithAnErrorSavesNothing()
+        {
+            string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zip");
+            Assert.False(RestHelper.Instance.DownloadFile(Global.ServerHost + "no/such/package.zip", local));
+            Assert.False(File.Exists(local));
+        }
+
+        [Fact]
         public void TokenUnderAnotherKeyIsRefused()
         {
             SymmetricEncryptUtility.KEY = Convert.FromBase64String("VOZbTb/bkaw3DiN0286rHwXo69+TwgU1");

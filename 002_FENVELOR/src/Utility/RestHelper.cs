@@ -394,10 +394,13 @@ namespace FENVELOR.Utility
             try
             {
                 var response = _restClient.Execute(request);
+                // An error status (404, 500, ...) saves nothing: its body is not the file.
+                if (!response.IsSuccessful)
+                {
+                    return false;
+                }
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
-                    // The body is written whatever the status code, so an error page can be saved
-                    // as the file. Only exceptions, such as missing raw bytes, return false.
                     ms.Write(response.RawBytes, 0, response.RawBytes.Length);
                     ms.Position = 0;
                     System.IO.File.WriteAllBytes(saveFile, ms.ToArray());
