@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using FENVELOR.Entity;
 using FENVELOR.Utility;
 using Newtonsoft.Json.Linq;
@@ -61,6 +65,48 @@ namespace FENVELOR.Tests
             Assert.Equal(16, dictionary.FirstRun);
             Assert.Equal(0, UpdateDirection.UpdateBaseData());
             Assert.Equal(4, JArray.Parse(DBHelper.Instance.JsonStageSubjectAll()).Count);
+        }
+
+        [Fact]
+        public void AFailedTableDownloadKeepsItsRowsAndIsAskedForAgain()
+        {
+            // A server that has a new code_area version, and fails every table download.
+            JObject versions = JObject.Parse(new WebClient().DownloadString(Global.ServerHost + Resources.Resources.Dictionary_GetDictionaryVersion));
+            versions["Data"].Single(t => (string)t["TableName"] == "code_area")["Version"] = 99;
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            string host = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            var server = new HttpListener();
+            server.Prefixes.Add(host);
+            server.Start();
+            Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    HttpListenerContext call = server.GetContext();
+                    bool version = call.Request.Url.AbsolutePath.EndsWith("/version");
+                    call.Response.StatusCode = version ? 200 : 500;
+                    byte[] body = Encoding.UTF8.GetBytes(version ? versions.ToString() : "{}");
+                    call.Response.ContentType = "application/json";
+                    call.Response.OutputStream.Write(body, 0, body.Length);
+                    call.Response.Close();
+                }
+            });
+            string areas = DBHelper.Instance.JsonArea();
+            string serverHost = Global.ServerHost;
+            Global.ServerHost = host;
+            try
+            {
+                Assert.Equal(1, UpdateDirection.UpdateBaseData());
+                Assert.Equal(areas, DBHelper.Instance.JsonArea());
+                Assert.Equal(1, UpdateDirection.UpdateBaseData());
+            }
+            finally
+            {
+                Global.ServerHost = serverHost;
+                server.Close();
+            }
         }
 
         [Fact]

@@ -49,20 +49,21 @@ namespace FENVELOR.Utility
                 {
                     num = num + 1;
 
-                    UpdateTable(item.TableName);
-                    // The server's entry is stored as it came. Its Version becomes the one
-                    // compared on the next run.
-                    dbB.Insert<sys_table>("sys_table", item);
+                    // The server's entry is stored as it came, once its table has been downloaded.
+                    // Its Version becomes the one compared on the next run; after a failed download
+                    // nothing is stored, so the table is asked for again on the next run.
+                    if (UpdateTable(item.TableName))
+                        dbB.Insert<sys_table>("sys_table", item);
                     System.Threading.Thread.Sleep(50);
                 }
                 else if (tableEntity.Version != item.Version)
                 {
                     num = num + 1;
 
-                    UpdateTable(item.TableName);
                     // Update is used here because the key already exists locally, while the branch
                     // above inserts.
-                    dbB.Update<sys_table>("sys_table", item);
+                    if (UpdateTable(item.TableName))
+                        dbB.Update<sys_table>("sys_table", item);
                     System.Threading.Thread.Sleep(50);
                 }
 
@@ -73,85 +74,59 @@ namespace FENVELOR.Utility
 
 
         /// <summary>
-        /// 下载更新字典数据
+        /// 下载更新字典数据：表已下载（或没有要下载的）时为 true
         /// </summary>
-        private static void UpdateTable(string tableName)
+        private static bool UpdateTable(string tableName)
         {
             switch (tableName)
             {
                 case "code_area":
-                    Update_Area();
-                    break;
+                    return Update_Area();
                 case "code_learning_stage":
-                    Update_Learningstage();
-                    break;
+                    return Update_Learningstage();
                 case "code_learning_stage_subject":
-                    Update_Learningstagesubject();
-                    break;
+                    return Update_Learningstagesubject();
                 case "code_notify_category":
-                    Update_Notifycategory();
-                    break;
+                    return Update_Notifycategory();
                 case "code_question_ability":
-                    Update_Questionability();
-                    break;
+                    return Update_Questionability();
                 case "code_question_difficalt":
-                    Update_Questiondifficalt();
-                    break;
+                    return Update_Questiondifficalt();
                 case "code_school_level":
-                    Update_Schoollevel();
-                    break;
+                    return Update_Schoollevel();
                 case "code_subject":
-                    Update_Subject();
-                    break;
+                    return Update_Subject();
                 case "code_tag":
-                    Update_Tag();
-                    break;
+                    return Update_Tag();
                 case "code_teacher_level":
-                    Update_TeacherLevel();
-                    break;
+                    return Update_TeacherLevel();
                 case "code_exam_template":
-                    Update_ExamTemplate();
-                    break;
+                    return Update_ExamTemplate();
                 case "mt_stagesubject_questiontype":
-                    Update_MTQuestiontype();
-                    break;
+                    return Update_MTQuestiontype();
                 case "mt_bookversion":
-                    Update_MTBookVersion();
-                    break;
+                    return Update_MTBookVersion();
                 case "mt_reference_book":
-                    Update_MTReferenceBook();
-                    break;
+                    return Update_MTReferenceBook();
                 case "mt_book":
-                    Update_MTBook();
-                    break;
+                    return Update_MTBook();
                 case "mt_area_book":
-                    Update_MTAreaBook();
-                    break;
+                    return Update_MTAreaBook();
                 default:
                     break;
             }
+            return true;
         }
 
         /// <summary>
         ///region表
         /// </summary>
-        private static void Update_Area()
+        private static bool Update_Area()
         {
-            var all = dbB.Select<code_area>("from code_area");
-            // All deletes are staged in one box and applied together at Commit.
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_area", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_area/list", Method.GET);
 
-            // The loop always runs once. The breaks serve as early exits when the response is
-            // missing or unsuccessful.
+            // The loop always runs once. The breaks serve as early exits, reported as a failed
+            // download, when the response is missing or unsuccessful.
             while (true)
             {
                 var result = RestHelper.Instance.Execute<BaseEntity<List<code_area>>>(request);
@@ -163,6 +138,18 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                // The old rows are deleted only once the new ones have arrived, so a failed
+                // download leaves the table as it was.
+                var all = dbB.Select<code_area>("from code_area");
+                // All deletes are staged in one box and applied together at Commit.
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_area", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 // The downloaded rows go in as new records in a single commit. IDs come from the
                 // server data.
                 using (var box = dbB.Cube())
@@ -173,25 +160,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 学段
         /// </summary>
-        private static void Update_Learningstage()
+        private static bool Update_Learningstage()
         {
-            var all = dbB.Select<code_learning_stage>("from code_learning_stage");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_learning_stage", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_learning_stage/list", Method.GET);
 
             while (true)
@@ -205,6 +183,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_learning_stage>("from code_learning_stage");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_learning_stage", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -213,25 +200,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 学段学科关联
         /// </summary>
-        private static void Update_Learningstagesubject()
+        private static bool Update_Learningstagesubject()
         {
-            var all = dbB.Select<code_learning_stage_subject>("from code_learning_stage_subject");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_learning_stage_subject", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_learning_stage_subject/list", Method.GET);
 
             while (true)
@@ -245,6 +223,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_learning_stage_subject>("from code_learning_stage_subject");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_learning_stage_subject", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -253,25 +240,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 消息分类
         /// </summary>
-        private static void Update_Notifycategory()
+        private static bool Update_Notifycategory()
         {
-            var all = dbB.Select<code_notify_category>("from code_notify_category");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_notify_category", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_notify_category/list", Method.GET);
 
             while (true)
@@ -285,6 +263,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_notify_category>("from code_notify_category");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_notify_category", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -293,25 +280,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 题目难度
         /// </summary>
-        private static void Update_Questionability()
+        private static bool Update_Questionability()
         {
-            var all = dbB.Select<code_question_ability>("from code_question_ability");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_question_ability", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_question_ability/list", Method.GET);
 
             while (true)
@@ -325,6 +303,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_question_ability>("from code_question_ability");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_question_ability", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -333,25 +320,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 难度区间
         /// </summary>
-        private static void Update_Questiondifficalt()
+        private static bool Update_Questiondifficalt()
         {
-            var all = dbB.Select<code_question_difficalt>("from code_question_difficalt");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_question_difficalt", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_question_difficalt/list", Method.GET);
 
             while (true)
@@ -365,6 +343,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_question_difficalt>("from code_question_difficalt");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_question_difficalt", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -373,25 +360,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 考试模板
         /// </summary>
-        private static void Update_ExamTemplate()
+        private static bool Update_ExamTemplate()
         {
-            var all = dbB.Select<code_exam_template>("from code_exam_template");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_exam_template", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_exam_template/list", Method.GET);
 
             while (true)
@@ -405,6 +383,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_exam_template>("from code_exam_template");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_exam_template", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -413,25 +400,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 题型
         /// </summary>
-        private static void Update_MTQuestiontype()
+        private static bool Update_MTQuestiontype()
         {
-            var all = dbB.Select<mt_stagesubject_questiontype>("from mt_stagesubject_questiontype");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("mt_stagesubject_questiontype", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/mt_stagesubject_questiontype/list", Method.GET);
 
             while (true)
@@ -445,6 +423,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<mt_stagesubject_questiontype>("from mt_stagesubject_questiontype");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("mt_stagesubject_questiontype", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -453,25 +440,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 版本
         /// </summary>
-        private static void Update_MTBookVersion()
+        private static bool Update_MTBookVersion()
         {
-            var all = dbB.Select<mt_bookversion>("from mt_bookversion");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("mt_bookversion", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             // This table is read from a different endpoint from the other dictionary tables.
             // Otherwise the rebuild is the same.
             var request = new RestRequest("api/base/v1/bookversion/get", Method.GET);
@@ -487,6 +465,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<mt_bookversion>("from mt_bookversion");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("mt_bookversion", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -495,25 +482,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 学段
         /// </summary>
-        private static void Update_Schoollevel()
+        private static bool Update_Schoollevel()
         {
-            var all = dbB.Select<code_school_level>("from code_school_level");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_school_level", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_school_level/list", Method.GET);
 
             while (true)
@@ -527,6 +505,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_school_level>("from code_school_level");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_school_level", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -535,25 +522,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 科目
         /// </summary>
-        private static void Update_Subject()
+        private static bool Update_Subject()
         {
-            var all = dbB.Select<code_subject>("from code_subject");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_subject", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_subject/list", Method.GET);
 
             while (true)
@@ -567,6 +545,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_subject>("from code_subject");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_subject", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -575,25 +562,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 标签
         /// </summary>
-        private static void Update_Tag()
+        private static bool Update_Tag()
         {
-            var all = dbB.Select<code_tag>("from code_tag");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_tag", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_tag/list", Method.GET);
 
             while (true)
@@ -607,6 +585,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_tag>("from code_tag");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_tag", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -615,25 +602,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 教师职称
         /// </summary>
-        private static void Update_TeacherLevel()
+        private static bool Update_TeacherLevel()
         {
-            var all = dbB.Select<code_teacher_level>("from code_teacher_level");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("code_teacher_level", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/code_teacher_level/list", Method.GET);
 
             while (true)
@@ -647,6 +625,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<code_teacher_level>("from code_teacher_level");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("code_teacher_level", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -655,25 +642,16 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 区域教材关联
         /// </summary>
-        private static void Update_MTAreaBook()
+        private static bool Update_MTAreaBook()
         {
-            var all = dbB.Select<mt_area_book>("from mt_area_book");
-            using (var box = dbB.Cube())
-            {
-                foreach (var item in all)
-                {
-                    box.Bind("mt_area_book", item.ID).Delete();
-                }
-                box.Commit();
-            };
-
             var request = new RestRequest("api/dict/v1/mt_area_book/list", Method.GET);
 
             while (true)
@@ -687,6 +665,15 @@ namespace FENVELOR.Utility
                 {
                     break;
                 }
+                var all = dbB.Select<mt_area_book>("from mt_area_book");
+                using (var box = dbB.Cube())
+                {
+                    foreach (var item in all)
+                    {
+                        box.Bind("mt_area_book", item.ID).Delete();
+                    }
+                    box.Commit();
+                };
                 using (var box = dbB.Cube())
                 {
                     foreach (var item in result.Data)
@@ -695,14 +682,15 @@ namespace FENVELOR.Utility
                     }
                     box.Commit();
                 }
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>
         /// 教辅书
         /// </summary>
-        private static void Update_MTReferenceBook()
+        private static bool Update_MTReferenceBook()
         {
             var request = new RestRequest("api/mt/reference/v1/get", Method.GET);
 
@@ -739,6 +727,8 @@ namespace FENVELOR.Utility
                     }
                 }
 
+                // A guide whose chapters could not be downloaded leaves the table incomplete.
+                bool complete = true;
                 foreach (var item in result.Data)
                 {
                     var book = dbB.SelectKey<mt_reference_book>("mt_reference_book", item.ID);
@@ -746,24 +736,25 @@ namespace FENVELOR.Utility
                     // Version, so its old chapters must be replaced.
                     if (book == null)
                     {
-                        Update_MTReferenceChapter(item, 1);
+                        complete &= Update_MTReferenceChapter(item, 1);
                     }
                     else if (!book.Version.Equals(item.Version))
                     {
-                        Update_MTReferenceChapter(item, 2);
+                        complete &= Update_MTReferenceChapter(item, 2);
                     }
                 }
-                break;
+                return complete;
             }
+            return false;
         }
 
-        private static void Update_MTReferenceChapter(mt_reference_book book, int kind)
+        private static bool Update_MTReferenceChapter(mt_reference_book book, int kind)
         {
             var request = new RestRequest(string.Format("api/mt/reference/v1/{0}/chapter", book.ID), Method.GET);
             var result = RestHelper.Instance.Execute<BaseEntity<List<mt_reference_chapter>>>(request);
             if (result == null || !result.IsSuccess)
             {
-                return;
+                return false;
             }
             // Old chapters are deleted only after the new list has arrived, so a failed request
             // leaves the previous chapters in place.
@@ -803,12 +794,13 @@ namespace FENVELOR.Utility
             {
                 dbB.Insert("mt_reference_book", book);
             }
+            return true;
         }
 
         /// <summary>
         /// 教材
         /// </summary>
-        private static void Update_MTBook()
+        private static bool Update_MTBook()
         {
             var request = new RestRequest("api/dict/v1/mt_book/list", Method.GET);
 
@@ -846,6 +838,8 @@ namespace FENVELOR.Utility
                     }
                 }
 
+                // A textbook whose chapters could not be downloaded leaves the table incomplete.
+                bool complete = true;
                 foreach (var item in result.Data)
                 {
                     var book = dbB.SelectKey<mt_book>("mt_book", item.ID);
@@ -853,24 +847,25 @@ namespace FENVELOR.Utility
                     // stored chapters are replaced.
                     if (book == null)
                     {
-                        Update_MTChapter(item, 1);
+                        complete &= Update_MTChapter(item, 1);
                     }
                     else if (!book.Version.Equals(item.Version))
                     {
-                        Update_MTChapter(item, 2);
+                        complete &= Update_MTChapter(item, 2);
                     }
                 }
-                break;
+                return complete;
             }
+            return false;
         }
 
-        private static void Update_MTChapter(mt_book book, int kind)
+        private static bool Update_MTChapter(mt_book book, int kind)
         {
             var request = new RestRequest(string.Format("api/base/v1/{0}/bookchapter", book.ID), Method.GET);
             var result = RestHelper.Instance.Execute<BaseEntity<List<mt_chapter>>>(request);
             if (result == null || !result.IsSuccess)
             {
-                return;
+                return false;
             }
             // Existing chapters are cleared only after a successful download, so a failed request
             // leaves them as they were.
@@ -909,6 +904,7 @@ namespace FENVELOR.Utility
             {
                 dbB.Insert("mt_book", book);
             }
+            return true;
         }
     }
 }
