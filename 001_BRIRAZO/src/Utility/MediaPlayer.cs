@@ -16,7 +16,13 @@ namespace BRIRAZO.Utility
         private static extern IntPtr libvlc_new(int argc, string[] argv);
 
         [DllImport(LibVlc)]
+        private static extern void libvlc_release(IntPtr instance);
+
+        [DllImport(LibVlc)]
         private static extern IntPtr libvlc_media_player_new(IntPtr instance);
+
+        [DllImport(LibVlc)]
+        private static extern void libvlc_media_player_release(IntPtr player);
 
         [DllImport(LibVlc)]
         private static extern void libvlc_media_player_set_xwindow(IntPtr player, uint drawable);
@@ -108,6 +114,25 @@ namespace BRIRAZO.Utility
             }
             Volume = volume;
             return player;
+        }
+
+        /// <summary>
+        /// 释放播放器和它的实例（窗体关闭时），此后两者都不能再用；IntPtr.Zero 的跳过
+        /// </summary>
+        public static void MediaPlayer_Release(IntPtr instance, IntPtr player)
+        {
+            if (player != IntPtr.Zero)
+            {
+                lock (players)
+                {
+                    players.Remove(player);
+                }
+                libvlc_media_player_release(player);
+            }
+            if (instance != IntPtr.Zero)
+            {
+                libvlc_release(instance);
+            }
         }
 
         /// <summary>

@@ -138,14 +138,18 @@ namespace FENVELOR.SelfCenter
                     return;
                 videoFile = url;
                 playend = false;
-                // Each topic gets a new instance and player bound to pnlVideo. The old player is
-                // stopped first so two streams never play at once.
+                // The first topic makes the instance and player bound to pnlVideo, and every
+                // later topic plays on them. The old stream is stopped first so two streams never
+                // play at once.
                 if (vlcPlayer != IntPtr.Zero)
                     MediaPlayer.MediaPlayer_Stop(vlcPlayer);
-                //开启显示媒体的实例
-                vlcInstance = MediaPlayer.Create_Media_Instance();
-                //创建媒体播放器
-                vlcPlayer = MediaPlayer.Create_MediaPlayer(vlcInstance, pnlVideo.Handle);
+                else
+                {
+                    //开启显示媒体的实例
+                    vlcInstance = MediaPlayer.Create_Media_Instance();
+                    //创建媒体播放器
+                    vlcPlayer = MediaPlayer.Create_MediaPlayer(vlcInstance, pnlVideo.Handle);
+                }
 
                 //播放网络资源
                 MediaPlayer.NetWork_Media_Play(vlcInstance, vlcPlayer, url);
@@ -466,6 +470,8 @@ namespace FENVELOR.SelfCenter
             // window closes.
             if (!reVolume)
                 waveOutSetVolume(0, volume);
+            // The native player and its instance go with the window.
+            MediaPlayer.MediaPlayer_Release(vlcInstance, vlcPlayer);
         }
 
         /// <summary>

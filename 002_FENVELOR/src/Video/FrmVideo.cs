@@ -93,6 +93,8 @@ namespace FENVELOR.Video
         private void FrmVideo_FormClosed(object sender, FormClosedEventArgs e)
         {
             MediaPlayer.MediaPlayer_Stop(vlcPlayer);
+            // The native player and its instance go with the form.
+            MediaPlayer.MediaPlayer_Release(vlcInstance, vlcPlayer);
         }
 
 
