@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using FENVELOR.Entity;
 using FENVELOR.Utility;
@@ -58,6 +59,27 @@ namespace FENVELOR.Tests
             Assert.True(HuaweiObs.DeleteSchoolObject(key));
             Assert.False(SpaceStorageHelper.Instance.DownLoadMyResourceBy(key, local));
             File.Delete(local);
+        }
+
+        [Fact]
+        public void ObsTransferFailsWhileTheStorageInfoCannotBeHad()
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            string serverHost = Global.ServerHost;
+            // a server address where nothing answers
+            Global.ServerHost = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            Global.HWStorage = null;
+            try
+            {
+                Assert.False(HuaweiObs.UpdateSchoolFile("school1/teacher1/resource/a.png", Path.Combine(Path.GetTempPath(), "a.png")));
+            }
+            finally
+            {
+                Global.ServerHost = serverHost;
+                Global.HWStorage = null;
+            }
         }
 
         [Fact]

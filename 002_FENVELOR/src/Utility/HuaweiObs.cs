@@ -19,7 +19,8 @@ namespace FENVELOR.Utility
         {
             RestRequest request = new RestRequest("api/utility/v1/gethwstorageinfo", Method.GET);
             var result = RestHelper.Instance.Execute<BaseEntity<HWStorageInfo>>(request);
-            if (result.IsSuccess)
+            // A failed request leaves the storage info as it was (null before the first success).
+            if (result != null && result.IsSuccess)
             {
                 Global.HWStorage = result.Data;
                 Global.ChangeHttp();
@@ -33,7 +34,7 @@ namespace FENVELOR.Utility
 
         public static bool UpdateSchoolStream(string objectKey, Stream stream)
         {
-            return UpdateStream(Global.HWStorage.BucketSchool, objectKey, stream);
+            return UpdateStream(Global.HWStorage?.BucketSchool, objectKey, stream);
         }
 
 
@@ -52,12 +53,12 @@ namespace FENVELOR.Utility
 
         public static bool UpdateSchoolFile(string objectKey, string localFile)
         {
-            return UpdateFile(Global.HWStorage.BucketSchool, objectKey, localFile);
+            return UpdateFile(Global.HWStorage?.BucketSchool, objectKey, localFile);
         }
 
         public static bool UpdateThirdFile(string objectKey, string localFile)
         {
-            return UpdateFile(Global.HWStorage.BucketThird, objectKey, localFile);
+            return UpdateFile(Global.HWStorage?.BucketThird, objectKey, localFile);
         }
 
         private static bool UpdateFile(string bucketName, string objectKey, string localFile)
@@ -75,26 +76,26 @@ namespace FENVELOR.Utility
 
         public static bool DownloadUserObject(string objectKey, string destFile)
         {
-            return DownloadObject(Global.HWStorage.BucketUser, objectKey, destFile);
+            return DownloadObject(Global.HWStorage?.BucketUser, objectKey, destFile);
         }
         public static bool DownloadCoreObject(string objectKey, string destFile)
         {
-            return DownloadObject(Global.HWStorage.BucketCore, objectKey, destFile);
+            return DownloadObject(Global.HWStorage?.BucketCore, objectKey, destFile);
         }
 
         public static bool DownloadThirdObject(string objectKey, string destFile)
         {
-            return DownloadObject(Global.HWStorage.BucketThird, objectKey, destFile);
+            return DownloadObject(Global.HWStorage?.BucketThird, objectKey, destFile);
         }
 
         public static bool DownloadSchoolObject(string objectKey, string destFile)
         {
-            return DownloadObject(Global.HWStorage.BucketSchool, objectKey, destFile);
+            return DownloadObject(Global.HWStorage?.BucketSchool, objectKey, destFile);
         }
 
         public static bool DownloadMicroLectureObject(string objectKey, string destFile)
         {
-            return DownloadObject(Global.HWStorage.BucketMicroLecture, objectKey, destFile);
+            return DownloadObject(Global.HWStorage?.BucketMicroLecture, objectKey, destFile);
         }
 
         private static bool DownloadObject(string bucketName, string objectKey, string destFile)
@@ -111,7 +112,7 @@ namespace FENVELOR.Utility
 
         public static bool DeleteSchoolObject(string objectKey)
         {
-            return DeleteObject(Global.HWStorage.BucketSchool, objectKey);
+            return DeleteObject(Global.HWStorage?.BucketSchool, objectKey);
         }
 
         private static bool DeleteObject(string bucketName, string objectKey)
@@ -134,6 +135,11 @@ namespace FENVELOR.Utility
                 {
                     InitHWStorage();
                 }
+                // Without storage info there is no client: the transfer fails.
+                if (Global.HWStorage == null)
+                {
+                    return false;
+                }
 
                 ObsClient client = new ObsClient(Global.HWStorage.HWAK, Global.HWStorage.HWSK, Global.HWStorage.HWTempToken, Global.HWStorage.HWEndpoint);
                 PutObjectResponse response = client.PutObject(request);
@@ -155,6 +161,11 @@ namespace FENVELOR.Utility
                 if (Global.HWStorage == null || Global.HWStorage.HWTempExpiresDT <= DateTime.Now)
                 {
                     InitHWStorage();
+                }
+                // Without storage info there is no client: the transfer fails.
+                if (Global.HWStorage == null)
+                {
+                    return false;
                 }
 
                 ObsClient client = new ObsClient(Global.HWStorage.HWAK, Global.HWStorage.HWSK, Global.HWStorage.HWTempToken, Global.HWStorage.HWEndpoint);
@@ -180,6 +191,11 @@ namespace FENVELOR.Utility
                 if (Global.HWStorage == null || Global.HWStorage.HWTempExpiresDT <= DateTime.Now)
                 {
                     InitHWStorage();
+                }
+                // Without storage info there is no client: the transfer fails.
+                if (Global.HWStorage == null)
+                {
+                    return false;
                 }
 
                 ObsClient client = new ObsClient(Global.HWStorage.HWAK, Global.HWStorage.HWSK, Global.HWStorage.HWTempToken, Global.HWStorage.HWEndpoint);
