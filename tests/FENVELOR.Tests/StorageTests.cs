@@ -42,6 +42,20 @@ namespace FENVELOR.Tests
         }
 
         [Fact]
+        public void ExamFileAndScanImageAreDeletedByTheirNames()
+        {
+            string exam = "teacher1/exam/" + Guid.NewGuid() + ".png";
+            string scan = "teacher1/scanimages/" + Guid.NewGuid() + ".png";
+            Assert.True(ExamStorageHelper.Instance.UpLoadImageFileBy(exam, new MemoryStream(Picture)));
+            Assert.True(ExamStorageHelper.Instance.UpLoadImageFileBy(scan, new MemoryStream(Picture)));
+
+            Assert.True(ExamStorageHelper.Instance.DeleteFileBy(exam));
+            Assert.Null(ExamStorageHelper.Instance.GetRelativeExamNameStreamBy(exam));
+            Assert.True(ScanStorageHelper.Instance.DeleteImageFileBy(scan));
+            Assert.Null(ScanStorageHelper.Instance.GetRelativeImageNameStreamBy(scan));
+        }
+
+        [Fact]
         public void ObjectPutThroughObsIsReadBackAndDeleted()
         {
             Global.HWStorage = null;
