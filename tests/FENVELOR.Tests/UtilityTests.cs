@@ -16,6 +16,7 @@ namespace FENVELOR.Tests
         {
             Assert.True(StringVersionHelper.StringToLong("1.2.10") > StringVersionHelper.StringToLong("1.2.9"));
             Assert.True(StringVersionHelper.StringToLong("2.0") > StringVersionHelper.StringToLong("1.99"));
+            Assert.True(StringVersionHelper.StringToLong("1.1.0") > StringVersionHelper.StringToLong("1.0.100"));
             Assert.Throws<ArgumentNullException>(() => StringVersionHelper.StringToLong(""));
         }
 
@@ -66,6 +67,15 @@ namespace FENVELOR.Tests
             string cipher = SymmetricEncryptUtility.PublicKeyInstance.EncryptText(text);
             Assert.NotEqual(text, cipher);
             Assert.Equal(text, SymmetricEncryptUtility.PublicKeyInstance.DecryptText(cipher));
+        }
+
+        [Fact]
+        public void TextIsCutByItsByteLength()
+        {
+            Assert.Equal("a中", Common.GetString("a中中", 3));
+            // two bytes a wide char: within the length the text stays whole, whatever the system
+            // code page counts
+            Assert.Equal("中文", Common.GetString("中文", 5));
         }
 
         [Fact]

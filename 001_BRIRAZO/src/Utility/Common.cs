@@ -24,11 +24,11 @@ namespace BRIRAZO.Utility
             System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
             int tempLen = 0;
             byte[] s = ascii.GetBytes(str);
-            foreach (byte b in s)
+            for (int i = 0; i < s.Length; i++)
             {
                 // ASCIIEncoding turns every non-ASCII char into '?' (63), so each one counts as
-                // two bytes; a real '?' in the input also counts as two.
-                if (b == 63)
+                // two bytes; a real '?' in the input counts as one.
+                if (s[i] == 63 && str[i] != '?')
                 {
                     tempLen += 2;
                 }
@@ -60,7 +60,7 @@ namespace BRIRAZO.Utility
             int byteLen = System.Text.Encoding.Default.GetByteCount(str);// 单字节字符长度
             int charLen = str.Length;// 把字符平等对待时的字符串长度
             int byteCount = 0;// 记录读取进度
-            int pos = 0;// 记录截取位置
+            int pos = charLen;// 记录截取位置（不截取时为整个字符串）
             if (byteLen > len)
             {
                 for (int i = 0; i < charLen; i++)
@@ -85,7 +85,7 @@ namespace BRIRAZO.Utility
                 }
 
                 // pos never goes below zero, so this always holds; if len is at least the counted
-                // length, pos stays 0 and the result is empty.
+                // length, pos stays at the whole length and the text is kept whole.
                 if (pos >= 0)
                     result = str.Substring(0, pos);
             }

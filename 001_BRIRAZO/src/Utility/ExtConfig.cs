@@ -38,9 +38,11 @@ namespace BRIRAZO.Utility
             // extension yields an empty key and falls to the default.
             string sContentType = Path.GetExtension(sKey.ToLower());
             sContentType = sContentType.Replace(".", "");
-            // Filled on first use; the dictionary has no locking, so calls from several threads at
-            // once may race on Initialize.
-            if (_ExtConfig.Count == 0) Initialize();
+            // Filled on first use, under a lock: a second call waits until the table is full.
+            lock (_ExtConfig)
+            {
+                if (_ExtConfig.Count == 0) Initialize();
+            }
             if (_ExtConfig.ContainsKey(sContentType))
             {
                 return _ExtConfig[sContentType];

@@ -188,12 +188,14 @@ namespace BRIRAZO.Utility
                 else
                 {
                     WebResponse wr = WebRequest.Create(imgSrcStr).GetResponse();
-                    if (wr != null && wr.ContentLength > 0)
+                    // A length of -1 is an unknown length (chunked), not a missing image.
+                    if (wr != null && wr.ContentLength != 0)
                     {
                         image = wr.GetResponseStream();
                     }
                     else
                     {
+                        wr?.Close();
                         return null;
                     }
                 }

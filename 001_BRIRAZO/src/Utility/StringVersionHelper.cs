@@ -19,10 +19,12 @@ namespace BRIRAZO.Utility
             string[] versionArry = version.Split(splitChar);
             long newVersion = 0;
             double maxVersion = 1;
+            // Each part has four digits of room, so a part up to 9999 (a build number) stays in
+            // its own place.
             for (int i = 0; i < versionArry.Length; i++)
             {
-                newVersion = newVersion * 100 + long.Parse(versionArry[i]);
-                maxVersion = maxVersion * 100;
+                newVersion = newVersion * 10000 + long.Parse(versionArry[i]);
+                maxVersion = maxVersion * 10000;
             }
 
             return newVersion * 100 / maxVersion;
