@@ -52,8 +52,9 @@ namespace FENVELOR.Tests
         [Fact]
         public void MouseScanReachesTheLocalListWithItsText()
         {
-            // the scanner mouse's program puts each scan at this file (a path relative to the working folder)
-            GlobalConfig.ScanImageDirectory = "mousescan/ScanImage.jpg";
+            // the scanner mouse's program puts each scan at this file (a path relative to the working
+            // folder), its extension in capitals
+            GlobalConfig.ScanImageDirectory = "mousescan/ScanImage.JPG";
             Directory.CreateDirectory("mousescan");
             var scan = new MemoryStream();
             using (var image = new Bitmap(700, 160))

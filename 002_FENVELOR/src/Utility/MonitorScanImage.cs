@@ -48,13 +48,13 @@ namespace FENVELOR.Utility
 
         /// <summary>
         /// Returns the directory part including its trailing separator, for example "C:\scan\a.jpg"
-        /// gives "C:\scan\". Anything not ending in "jpg" gives an empty string.
+        /// gives "C:\scan\". Anything not ending in "jpg" (in any case) gives an empty string.
         /// </summary>
         private string GetStringPath(string stringPath)
         {
             try
             {
-                if (stringPath.EndsWith("jpg"))
+                if (stringPath.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                 {
                     if (stringPath.IndexOf("\\") > 0)
                     {
@@ -87,7 +87,7 @@ namespace FENVELOR.Utility
         {
             try
             {
-                if (stringPath.EndsWith("jpg"))
+                if (stringPath.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                 {
                     if (stringPath.IndexOf("\\") > 0)
                     {
