@@ -94,6 +94,17 @@ namespace FENVELOR.Tests
         }
 
         [Fact]
+        public void EditedQuestionIsHandedToThePageAsOneStringWhateverItsText()
+        {
+            FrmScan frmScan = OpenScan();
+            string question = JsonConvert.SerializeObject(new QuestionContent { Topic = "It's \\frac{1}{2}", callback = "changed" });
+            frmScan.web.CallBoundMethod("dxweb", "dxChangeUrl", question);
+            // the call's one argument is the question's JSON, quotes and backslashes escaped
+            string argument = question.Replace("\\", "\\\\").Replace("'", "\\'");
+            Assert.Equal("changed('" + argument + "');", frmScan.web.ExecutedScripts.Last());
+        }
+
+        [Fact]
         public void BasketKeepsAnAddedQuestionAndItsEmptying()
         {
             FrmScan frmScan = OpenScan();

@@ -772,7 +772,7 @@ namespace FENVELOR.Scan
                 questionContent.Analysis = FENVELOR.Utility.SpaceStorageHelper.Instance.UpHmtlStringImage(tmpAzureFile, questionContent.Analysis);
             }
             string strQuestion = JsonConvert.SerializeObject(questionContent);
-            web.ExecuteScriptAsync(questionContent.callback + "('" + strQuestion + "')");
+            web.ExecuteScriptAsync(questionContent.callback, strQuestion);
         }
 
         /// <summary>
@@ -795,7 +795,7 @@ namespace FENVELOR.Scan
             }
             string strQuestion = JsonConvert.SerializeObject(questionContent);
 
-            web.ExecuteScriptAsync(questionContent.callback + "('" + strQuestion + "')");
+            web.ExecuteScriptAsync(questionContent.callback, strQuestion);
         }
 
         /// <summary>
