@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using CefSharp;
 using FENVELOR.Entity;
 using FENVELOR.Profiles;
+using FENVELOR.Resources;
 using FENVELOR.Scan;
 using FENVELOR.SchemeHandler;
 using FENVELOR.Utility;
@@ -90,6 +91,21 @@ namespace FENVELOR.Tests
                 Assert.Contains("w:num=\"2\"", new StreamReader(docx.GetEntry("word/document.xml").Open()).ReadToEnd());
                 Assert.Contains("<p>Export 1357</p>", new StreamReader(docx.GetEntry("word/afchunk.mht").Open()).ReadToEnd());
             }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void CloudScanTextIsSavedLocallyAsItsText()
+        {
+            FrmScan frmScan = OpenScan();
+            string txtUrl = string.Format(Config.Azure_FileUrlWithoutToken, StorageHelper.storageContainer.SchoolStorageAccount,
+                StorageHelper.storageContainer.SchoolContainerName, Global.currentTeacher.Teacher.ID + "/scanimages/" + Guid.NewGuid() + ".txt");
+            Assert.True(ScanStorageHelper.Instance.UpLoadTextBy(txtUrl, "扫描 2468"));
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            // the page names the cloud file by its address with a token
+            SelfCenterTests.OnModal(() => frmScan.web.CallBoundMethod("dxweb", "dxMyTxtSave", txtUrl + StorageHelper.GetSchoolStorageSAS()),
+                dialog => SelfCenterTests.ChooseFile(dialog, file));
+            Assert.Equal("扫描 2468", File.ReadAllText(file));
             File.Delete(file);
         }
 

@@ -992,7 +992,11 @@ namespace FENVELOR.Scan
             saveFileDialog1.FileName = "新建文件";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FileHelper.CreateFileAndInsertInfoWith(saveFileDialog1.FileName, fileTxt);
+                // The saved file holds the text the cloud file has, read with the school's token.
+                using (StreamReader reader = new StreamReader(FENVELOR.Utility.Azure.AzureHelper.Instance.GetBlobStreamBy(StorageHelper.GetSchoolStorageSAS(), new Uri(fileTxt))))
+                {
+                    FileHelper.CreateFileAndInsertInfoWith(saveFileDialog1.FileName, reader.ReadToEnd());
+                }
             }
         }
         /// <summary>
