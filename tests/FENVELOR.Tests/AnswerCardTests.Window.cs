@@ -50,6 +50,15 @@ namespace FENVELOR.Tests
             }
         }
 
+        [Fact]
+        public void ABodyThatCannotBeReadFailsTheConversionWithItsReason()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".html");
+            string errInfo, pageCount;
+            Assert.False(Html2DocxHelper.Covert2Word(missing, missing, missing, missing, Path.ChangeExtension(missing, ".docx"), "A4", out errInfo, out pageCount));
+            Assert.Contains(Path.GetFileName(missing), errInfo);
+        }
+
         private static string NewExamId()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;

@@ -46,11 +46,6 @@ namespace FENVELOR.Utility
         public static bool Covert2Word(string htmlBody, string htmlFirst, string htmlEven, string htmlOdd,
             string docxSavePath, string paperSize, out string errInfo, out string pageCount)
         {
-            // Image URLs in the body HTML are swapped for local copies before conversion, so the
-            // MHT built from that HTML can embed the images. This rewrites the HTML file itself.
-            // The header HTML files are not processed here.
-            downAzureFile(htmlBody);
-
             WordprocessingDocument wordDoc = null;
             //定义一个bool变量方便返回
             bool flag = false;
@@ -61,6 +56,11 @@ namespace FENVELOR.Utility
 
             try
             {
+                // Image URLs in the body HTML are swapped for local copies before conversion, so the
+                // MHT built from that HTML can embed the images. This rewrites the HTML file itself.
+                // The header HTML files are not processed here. A body that cannot be read fails
+                // the conversion with errInfo.
+                downAzureFile(htmlBody);
                 //取得所在的目录
                 string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
@@ -201,7 +201,6 @@ namespace FENVELOR.Utility
         /// </summary>
         public static bool Covert2WordA3(string htmlBody, string docxSavePath, string template, out string errInfo, out string pageCount)
         {
-            downAzureFile(htmlBody);
             pageCount = "0";
             // The template path is built from the process's current directory, not from the
             // executable's location, so a different working directory means the template is not
@@ -219,6 +218,7 @@ namespace FENVELOR.Utility
 
             try
             {
+                downAzureFile(htmlBody);
                 //取得所在的目录
                 string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
@@ -283,8 +283,6 @@ namespace FENVELOR.Utility
         /// </summary>
         public static bool Html2Word(string htmlBody, string docxSavePath, out string errInfo)
         {
-            downAzureFile(htmlBody);
-
             string templateFile = string.Format(@"{0}\Templates\Card\A4Html.docx", Environment.CurrentDirectory);
             if (!File.Exists(templateFile))
             {
@@ -298,6 +296,7 @@ namespace FENVELOR.Utility
 
             try
             {
+                downAzureFile(htmlBody);
                 //取得所在的目录
                 string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
