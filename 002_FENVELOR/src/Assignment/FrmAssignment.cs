@@ -443,6 +443,12 @@ namespace FENVELOR.Assignment
         /// </summary>
         public void doExitShengCheng()
         {
+            // Page scripts call this off the UI thread, and the tabs are controls.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new JsToFormParamCallBack(doExitShengCheng));
+                return;
+            }
             // InitBtnState(1) already loads the store page, so only the tab highlight is set here,
             // with no second load.
             InitBtnState(1);
@@ -453,6 +459,11 @@ namespace FENVELOR.Assignment
         /// </summary>
         public void doShengCheng(int type)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new JsToFormParamCallBack1int(doShengCheng), type);
+                return;
+            }
             // Mode 2 hides the other tabs but loads nothing. btnFerence_Click chooses the page
             // from type.
             InitBtnState(2);
@@ -679,8 +690,8 @@ namespace FENVELOR.Assignment
         /// <param name="type">1：作业发布，2：作业生成</param>
         private void InitBtnState(int type)
         {
-            // Marshals to the UI thread because page scripts reach this method through
-            // doShengCheng and doExitShengCheng.
+            // Marshals to the UI thread when called off it; doShengCheng and doExitShengCheng,
+            // which page scripts call, already run there.
             if (this.InvokeRequired)
             {
                 JsToFormParamCallBack1int cb = new JsToFormParamCallBack1int(InitBtnState);
