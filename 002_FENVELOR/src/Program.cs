@@ -105,8 +105,9 @@ namespace FENVELOR
                 FileHelper.AppendLog("存在mouseInstallPath");
                 var ovbasePath = System.IO.Path.GetDirectoryName(mouseInstallPath) + "\\OVBaseIF.dll";
                 var dxcorePath = System.IO.Path.GetDirectoryName(mouseInstallPath) + "\\DXCore1.dll";
-                var ovbaseInfo = FileVersionInfo.GetVersionInfo(ovbasePath);
-                if (ovbaseInfo.FileVersion != "1.0.0.3" || !File.Exists(dxcorePath))
+                // A missing OVBaseIF.dll has no version: the driver is updated.
+                var ovbaseInfo = File.Exists(ovbasePath) ? FileVersionInfo.GetVersionInfo(ovbasePath) : null;
+                if (ovbaseInfo?.FileVersion != "1.0.0.3" || !File.Exists(dxcorePath))
                 {
                     FileHelper.AppendLog("更新鼠标驱动");
                     Process.Start($"{Environment.CurrentDirectory}\\UpdateDll.exe");
@@ -317,23 +318,26 @@ namespace FENVELOR
                 System.IO.File.Delete(AdzipPath);
             }
             var count = 0;
+            // A failed try leaves a partial file: the next try goes on from it, and only a
+            // finished download is unzipped.
+            var done = false;
             do
             {
-                DownloadAd(adUrl, AdzipPath);
+                done = DownloadAd(adUrl, AdzipPath);
                 count++;
-                if (System.IO.File.Exists(AdzipPath))
+                if (done)
                 {
                     break;
                 }
             } while (count < 3);
 
-            if (System.IO.File.Exists(AdzipPath))
+            if (done)
             {
                 UnZipAd(AdzipPath);
             }
         }
 
-        private static void DownloadAd(string adUrl, string adFileName)
+        private static bool DownloadAd(string adUrl, string adFileName)
         {
             int stepSize = 1024;
             System.IO.FileStream streamFile = null;
@@ -352,7 +356,7 @@ namespace FENVELOR
                 {
                     if (streamFile.Length >= fileEndPoint)
                     {
-                        return;
+                        return true;
                     }
                 }
 
@@ -381,7 +385,7 @@ namespace FENVELOR
                         {
                             if (streamFile.Length >= fileEndPoint)
                             {
-                                return;
+                                return true;
                             }
                         }
                     }
@@ -390,7 +394,7 @@ namespace FENVELOR
             catch (Exception ex)
             {
                 NLogHelper.Error(ex.Message);
-                return;
+                return false;
             }
             finally
             {
