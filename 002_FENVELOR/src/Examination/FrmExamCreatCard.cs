@@ -185,7 +185,7 @@ namespace FENVELOR.Examination
                 {
                     string FilePath = dlg.FileName;
                     ChoiseLocalPic =
-                        string.Format("{0}\\temp\\{1}.{2}", Environment.CurrentDirectory, Guid.NewGuid(),
+                        string.Format("{0}\\temp\\{1}{2}", Environment.CurrentDirectory, Guid.NewGuid(),
                             Path.GetExtension(FilePath));
                     Directory.CreateDirectory(Environment.CurrentDirectory + "\\temp"); // temp 文件夹此前可能不存在
                     File.Copy(FilePath, ChoiseLocalPic);
@@ -210,7 +210,7 @@ namespace FENVELOR.Examination
             else
             {
                 ChoiseLocalPic =
-                    string.Format("{0}\\temp\\{1}.{2}", Environment.CurrentDirectory, Guid.NewGuid(),
+                    string.Format("{0}\\temp\\{1}{2}", Environment.CurrentDirectory, Guid.NewGuid(),
                         Path.GetExtension(ChoiseFilePath));
                 Directory.CreateDirectory(Environment.CurrentDirectory + "\\temp"); // temp 文件夹此前可能不存在
                 File.Copy(ChoiseFilePath, ChoiseLocalPic);

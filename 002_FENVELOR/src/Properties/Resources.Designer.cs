@@ -1810,6 +1810,13 @@ namespace FENVELOR.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap images_exit_class_png {
+            get {
+                object obj = ResourceManager.GetObject("images_exit_class_png", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap images_exit_class_hover_png {
             get {
                 object obj = ResourceManager.GetObject("images_exit_class_hover_png", resourceCulture);
@@ -3545,6 +3552,13 @@ namespace FENVELOR.Properties {
         internal static System.Drawing.Bitmap plugin_ckeditor_skins_moono_lisa_images_hidpi_refresh_png {
             get {
                 object obj = ResourceManager.GetObject("plugin_ckeditor_skins_moono_lisa_images_hidpi_refresh_png", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap plugin_ckeditor_skins_moono_lisa_images_lock_open_png {
+            get {
+                object obj = ResourceManager.GetObject("plugin_ckeditor_skins_moono_lisa_images_lock_open_png", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -423,8 +423,8 @@ namespace FENVELOR.Resource
             string ClassAlbumFilePath = Path.Combine(programPath, fileName);
             if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(ClassAlbumFilePath))
             {
-                string noExtendPath = Path.GetFileNameWithoutExtension(filePath);
-                ClassAlbumFilePath = ClassAlbumFilePath.Replace(noExtendPath, BRIRAZO.Utility.IDHelper.GetGuidString());
+                // A new name in the same folder, with the file's extension.
+                ClassAlbumFilePath = Path.Combine(programPath, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
             }
             //下载资源
             //下载完毕之后再进行打开
@@ -557,6 +557,12 @@ namespace FENVELOR.Resource
         /// <param name="data"></param>
         public void doMyResourceView(string data)
         {
+            // Page scripts call this off the UI thread, and it may show a message box.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new JsToFormParam1CallBack(doMyResourceView), data);
+                return;
+            }
             JObject jobject = (JObject)JsonConvert.DeserializeObject(data);
             string resourceID = jobject["ID"].ToString();
             string filePath = jobject["FilePath"].ToString();
@@ -571,8 +577,8 @@ namespace FENVELOR.Resource
             string ClassAlbumFilePath = Path.Combine(programPath, fileName);
             if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(ClassAlbumFilePath))
             {
-                string noExtendPath = Path.GetFileNameWithoutExtension(filePath);
-                ClassAlbumFilePath = ClassAlbumFilePath.Replace(noExtendPath, BRIRAZO.Utility.IDHelper.GetGuidString());
+                // A new name in the same folder, with the file's extension.
+                ClassAlbumFilePath = Path.Combine(programPath, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
             }
             //下载资源
             //下载完毕之后再进行打开
@@ -673,6 +679,12 @@ namespace FENVELOR.Resource
         /// <param name="data"></param>
         public void doSchoolResourceView(string data)
         {
+            // Page scripts call this off the UI thread, and it may show a message box.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new JsToFormParam1CallBack(doSchoolResourceView), data);
+                return;
+            }
             JObject jobject = (JObject)JsonConvert.DeserializeObject(data);
             string resourceID = jobject["ID"].ToString();
             string filePath = jobject["FilePath"].ToString();
@@ -687,8 +699,8 @@ namespace FENVELOR.Resource
             string ClassAlbumFilePath = Path.Combine(programPath, fileName);
             if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(ClassAlbumFilePath))
             {
-                string noExtendPath = Path.GetFileNameWithoutExtension(filePath);
-                ClassAlbumFilePath = ClassAlbumFilePath.Replace(noExtendPath, BRIRAZO.Utility.IDHelper.GetGuidString());
+                // A new name in the same folder, with the file's extension.
+                ClassAlbumFilePath = Path.Combine(programPath, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
             }
             //下载资源
             //下载完毕之后再进行打开

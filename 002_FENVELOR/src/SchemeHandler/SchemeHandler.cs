@@ -339,7 +339,7 @@ namespace FENVELOR.SchemeHandler
                 {"/images/look_class_hover.png", Resources.images_look_class_hover_png},
                 {"/images/exit_class_click.png", Resources.images_exit_class_click_png},
                 {"/images/exit_class_hover.png", Resources.images_exit_class_hover_png},
-                {"/images/exit_class.png", Resources.images_exit_class_hover_png},
+                {"/images/exit_class.png", Resources.images_exit_class_png},
                 {"/images/del_class_click.png", Resources.images_del_class_click_png},
                 {"/images/del_class.png", Resources.images_del_class_png},
                 {"/images/change_password_click.png", Resources.images_change_password_click_png},
@@ -572,7 +572,7 @@ namespace FENVELOR.SchemeHandler
                 {"/plugin/ckeditor/skins/moono-lisa/icons_hidpi.png", Resources.plugin_ckeditor_skins_moono_lisa_icons_hidpi_png},
                 {"/plugin/ckeditor/skins/moono-lisa/images/arrow.png", Resources.plugin_ckeditor_skins_moono_lisa_images_arrow_png},
                 {"/plugin/ckeditor/skins/moono-lisa/images/close.png", Resources.plugin_ckeditor_skins_moono_lisa_images_close_png},
-                {"/plugin/ckeditor/skins/moono-lisa/images/lock-open.png", Resources.plugin_ckeditor_skins_moono_lisa_images_lock_png},
+                {"/plugin/ckeditor/skins/moono-lisa/images/lock-open.png", Resources.plugin_ckeditor_skins_moono_lisa_images_lock_open_png},
                 {"/plugin/ckeditor/skins/moono-lisa/images/lock.png", Resources.plugin_ckeditor_skins_moono_lisa_images_lock_png},
                 {"/plugin/ckeditor/skins/moono-lisa/images/refresh.png", Resources.plugin_ckeditor_skins_moono_lisa_images_refresh_png},
                 {"/plugin/ckeditor/skins/moono-lisa/images/spinner.gif", Resources.plugin_ckeditor_skins_moono_lisa_images_spinner_gif},
@@ -682,8 +682,12 @@ namespace FENVELOR.SchemeHandler
                         stream = new MemoryStream();
                         // The bitmap is re-encoded in its RawFormat, so a GIF stays a GIF and a
                         // PNG stays a PNG. The bytes sent are the encoder's output and need not
-                        // equal the file that was embedded.
-                        bitmap.Save(stream, bitmap.RawFormat);
+                        // equal the file that was embedded. The bitmap is shared by every request
+                        // for it, and GDI+ saves one at a time.
+                        lock (bitmap)
+                        {
+                            bitmap.Save(stream, bitmap.RawFormat);
+                        }
                         // Saving leaves the position at the end. Without the rewind, the first
                         // Read would return 0 bytes and the image would arrive empty.
                         stream.Position = 0;

@@ -237,6 +237,7 @@ namespace FENVELOR.SelfCenter
                 // missing, GetValue returns null and ToString throws. The folder part is used as
                 // the working directory when launching.
                 string startPath1 = reg.GetValue("BRIRAZOInstallPath").ToString();
+                reg.Close();
                 string exeName = Path.GetFileName(startPath1);
                 string startPath2 = Path.GetDirectoryName(startPath1);
 

@@ -306,6 +306,12 @@ namespace FENVELOR.Space
 
             btnVideo.MouseHover += btnMouseHover;
             btnVideo.MouseLeave += btnMouseLeave;
+
+            btnSchool.MouseHover += btnMouseHover;
+            btnSchool.MouseLeave += btnMouseLeave;
+
+            btnReference.MouseHover += btnMouseHover;
+            btnReference.MouseLeave += btnMouseLeave;
         }
         private void btnMouseHover(object sender, EventArgs e)
         {
@@ -550,8 +556,8 @@ namespace FENVELOR.Space
             string filePath = Path.Combine(pathTemp, Path.GetFileName(sFilePath));
             if (FileHelper.IsFileExistedBy(filePath))
             {
-                string fileName = Path.GetFileNameWithoutExtension(sFilePath);
-                filePath = filePath.Replace(fileName, IDHelper.GetGuidString());               
+                // A new name in the same folder, with the file's extension.
+                filePath = Path.Combine(pathTemp, IDHelper.GetGuidString() + Path.GetExtension(sFilePath));
             }
             bool bDownFile = false;
             if (sFilePath.Substring(0, 4).ToLower() == "http") {
@@ -682,8 +688,8 @@ namespace FENVELOR.Space
             string filePath = Path.Combine(pathTemp, Path.GetFileName(sFilePath));
             if (FileHelper.IsFileExistedBy(filePath))
             {
-                string fileName = Path.GetFileNameWithoutExtension(sFilePath);
-                filePath = filePath.Replace(fileName, IDHelper.GetGuidString());
+                // A new name in the same folder, with the file's extension.
+                filePath = Path.Combine(pathTemp, IDHelper.GetGuidString() + Path.GetExtension(sFilePath));
             }
 
             string sFileDown = SpaceStorageHelper.Instance.DownLoadMyResourceBy(sFilePath, filePath) ? filePath : "";
@@ -771,8 +777,8 @@ namespace FENVELOR.Space
             string filePath = Path.Combine(pathTemp, Path.GetFileName(sFilePath));
             if (FileHelper.IsFileExistedBy(filePath))
             {
-                string fileName = Path.GetFileNameWithoutExtension(sFilePath);
-                filePath = filePath.Replace(fileName, IDHelper.GetGuidString());
+                // A new name in the same folder, with the file's extension.
+                filePath = Path.Combine(pathTemp, IDHelper.GetGuidString() + Path.GetExtension(sFilePath));
             }
             string sFileDown = SpaceStorageHelper.Instance.DownLoadMyResourceBy(sFilePath, filePath) ? filePath : "";
             if (sFileDown.Length == 0)

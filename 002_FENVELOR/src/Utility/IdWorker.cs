@@ -12,7 +12,7 @@ namespace FENVELOR.Utility
         private long sequence = 0L;
 
         public IdWorker() :
-            this(BRIRAZOCloudCoreSettings.DataCenterID,BRIRAZOCloudCoreSettings.WorkerID)
+            this(BRIRAZOCloudCoreSettings.WorkerID, BRIRAZOCloudCoreSettings.DataCenterID)
         {
             
         }

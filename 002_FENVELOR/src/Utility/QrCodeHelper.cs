@@ -40,9 +40,10 @@ namespace FENVELOR.Utility
                 options.Margin = 0;
 
                 writer.Options = options;
-                Bitmap b = writer.Write(code);
-                b.Save(fileName, ImageFormat.Png);
-                b.Dispose();
+                using (Bitmap b = writer.Write(code))
+                {
+                    b.Save(fileName, ImageFormat.Png);
+                }
                 ret = true;
             }
             catch
@@ -119,8 +120,7 @@ namespace FENVELOR.Utility
 
         private static Boolean isStudentID(string sID)
         {
-            // An empty or all-space string counts as an ID because the loop never runs; null
-            // throws.
+            // An empty or all-space string is no ID; null throws.
             sID = sID.Trim();
             for (int i = 0; i < sID.Length; i++)
             {
@@ -129,7 +129,7 @@ namespace FENVELOR.Utility
                     return false;
                 }
             }
-            return true;
+            return sID.Length > 0;
         }
 
     }
