@@ -20,7 +20,10 @@ namespace BRIRAZO.Utility
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
                 request.AddRange(0, 1);
                 //判断文件长度
-                return GetDownLoadFileLength(request.GetResponse().Headers["Content-Range"]);
+                using (WebResponse response = request.GetResponse())
+                {
+                    return GetDownLoadFileLength(response.Headers["Content-Range"]);
+                }
             }
             catch (Exception e)
             {

@@ -28,6 +28,8 @@ namespace FENVELOR.Update
         {
             try
             {
+                // A package left by an earlier update is not resumed: it may be another version.
+                System.IO.File.Delete(Path.Combine(Environment.CurrentDirectory, "AP.zip"));
                 schedulerThread = new System.Threading.Thread(new System.Threading.ThreadStart(ExecutingTaskNew));
                 schedulerThread.IsBackground = false;
                 schedulerThread.Start();
@@ -76,9 +78,10 @@ namespace FENVELOR.Update
             {
                 AutoUpdaterConfig.UpFileName = Path.Combine(Environment.CurrentDirectory, "AP.zip");
 
+                // Only a package with the published MD5 is extracted.
                 if (DownloadFilePart(
                      AutoUpdaterConfig.App.UpUrl,
-                    AutoUpdaterConfig.UpFileName) == true && UncompressFile(
+                    AutoUpdaterConfig.UpFileName) == true && AutoUpdaterConfig.App.UpMD5 == MD5Helper.GetMD5HashFromFile(AutoUpdaterConfig.UpFileName) && UncompressFile(
                         Environment.CurrentDirectory,
                         AutoUpdaterConfig.UpFileName) == true)
                 {
@@ -214,7 +217,10 @@ namespace FENVELOR.Update
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
                 request.AddRange(0, 1);
                 //判断文件长度
-                return GetDownLoadFileLength(request.GetResponse().Headers["Content-Range"]);
+                using (WebResponse response = request.GetResponse())
+                {
+                    return GetDownLoadFileLength(response.Headers["Content-Range"]);
+                }
             }
             catch (Exception e)
             {
@@ -269,6 +275,8 @@ namespace FENVELOR.Update
             {
                 throw new InvalidDataException("Package entry is outside the target directory: " + packagePart.Uri);
             }
+            // A part in a subfolder that is not there yet gets its folder.
+            Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
             using (
                 FileStream fileStream = new FileStream(
                     targetPath,
