@@ -8,17 +8,18 @@ namespace FENVELOR.Utility
         /// <summary>
         /// Creates the database only when no file exists at dataPath; an existing file is left
         /// untouched and its schema is never checked or upgraded. If any step below throws, the
-        /// file made by Catalog.Create stays on disk. Later calls then see it and skip creation,
-        /// even if some tables are missing.
+        /// file made by Catalog.Create is deleted and the error goes to the caller, so a later
+        /// call creates the database again.
         /// </summary>
         public static void ExistAccess(string dataPath)
         {
             if (!System.IO.File.Exists(dataPath))
             {
                 ADODB.Connection objADOConnection = new ADODB.Connection();
+                ADOX.Catalog accessObj = null;
                 try
                 {
-                    ADOX.Catalog accessObj = new ADOX.Catalog();
+                    accessObj = new ADOX.Catalog();
 
                     // The same password must appear in both connection strings below, or the Open
                     // call cannot read the file that Create just made.
@@ -276,9 +277,19 @@ namespace FENVELOR.Utility
                 }
                 catch (Exception)
                 {
-                    // Any failure while building the schema is caught and not rethrown. The caller
-                    // gets no signal, and the partial file remains at dataPath.
-                    objADOConnection.Close();
+                    // A failure while building the schema leaves no partial file at dataPath and
+                    // is rethrown to the caller. The connection is closed only if it was opened,
+                    // and the catalog is let go so that the file can be deleted.
+                    if (objADOConnection.State == (int)ADODB.ObjectStateEnum.adStateOpen)
+                    {
+                        objADOConnection.Close();
+                    }
+                    if (accessObj != null)
+                    {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(accessObj);
+                    }
+                    System.IO.File.Delete(dataPath);
+                    throw;
                 }
             }
         }
