@@ -267,6 +267,7 @@ namespace FENVELOR.Utility.Recognize
                 otherdetect.Save(Path.Combine(curPath, files));
             }
 
+            rgbMap.Dispose();
             gray.Dispose();
             imageBinarization.Dispose();
             imageDilate.Dispose();
@@ -1031,13 +1032,13 @@ namespace FENVELOR.Utility.Recognize
 
                     //将向量r的值赋给图片上坐标为（X，Y-1）的点
                     CvInvoke.cvSet2D(hsv, x, y, r);
-                    // Each red pixel is also copied to up to two pixels above and to the left.
-                    // This joins nearby strokes into one contour.
-                    CvInvoke.cvSet2D(hsv, x, y - 1, r);
-                    CvInvoke.cvSet2D(hsv, x - 1, y, r);
-                    CvInvoke.cvSet2D(hsv, x, y - 2, r);
-                    CvInvoke.cvSet2D(hsv, x - 1, y - 1, r);
-                    CvInvoke.cvSet2D(hsv, x - 2, y, r);
+                    // Each red pixel is also copied to up to two pixels above and to the left,
+                    // those inside the image. This joins nearby strokes into one contour.
+                    if (y >= 1) CvInvoke.cvSet2D(hsv, x, y - 1, r);
+                    if (x >= 1) CvInvoke.cvSet2D(hsv, x - 1, y, r);
+                    if (y >= 2) CvInvoke.cvSet2D(hsv, x, y - 2, r);
+                    if (x >= 1 && y >= 1) CvInvoke.cvSet2D(hsv, x - 1, y - 1, r);
+                    if (x >= 2) CvInvoke.cvSet2D(hsv, x - 2, y, r);
                 }
                 //不符合条件，进入else
                 else
@@ -1078,9 +1079,10 @@ namespace FENVELOR.Utility.Recognize
         hsv.Dispose();
         imageGray.Dispose();
         otherdetect.Dispose();
+        rgbMap.Dispose();
 
-        // The page-level rgbMap field is separate from the local image built from map. Only hsv,
-        // imageGray and otherdetect are disposed here.
+        // The page-level rgbMap field is separate from the local image built from map, which is
+        // disposed here with hsv, imageGray and otherdetect.
         return RecQZ.Count > 0;
 
     }

@@ -406,17 +406,18 @@ namespace FENVELOR.Utility.Recognize
             list1.Add(delSql);
 
             // Placeholders {0}–{13} are filled from the object array, in the order shown for each
-            // row. Big question rows always use 1 for IsRight, an empty AnswerFile and 0 for
+            // row; the names and ids written into the template have their braces doubled, so they
+            // stay text. Big question rows always use 1 for IsRight, an empty AnswerFile and 0 for
             // IsHalf.
             var insertSql = "insert into Score(ExamID,StudentID,StudentName,ClassID,ClassName,StudentNum,StudentState,Sort,OptionID,POptionID,OptionLevel,SubCount,StandardScore,ScanScore,IsAutoInferred,IsRight,CorrectMethod,ErrorValue,Correct1Score,AnswerFile,IsHalf,Correct1TeacherID,Correct1TeacherName,Correct1Date,FinalNeed)values('"
-                + SqlText(PaperA.ExamID) + "','"
-                + SqlText(studentID.StudentID) + "','"
-                + SqlText(studentID.StudentName) + "','"
-                + SqlText(studentID.ClassID) + "','"
-                + SqlText(studentID.ClassName) + "','"
-                + SqlText(PaperA.StudentNum) + "',4,{12},'{0}','{1}',{2},{3},{4},{5},{6},{7},{8},{9},{10},'{11}',{13},'"
-                + SqlText(Global.currentTeacher.Teacher.ID) + "','"
-                + SqlText(Global.currentTeacher.Teacher.FullName) + "','"
+                + SqlFormatText(PaperA.ExamID) + "','"
+                + SqlFormatText(studentID.StudentID) + "','"
+                + SqlFormatText(studentID.StudentName) + "','"
+                + SqlFormatText(studentID.ClassID) + "','"
+                + SqlFormatText(studentID.ClassName) + "','"
+                + SqlFormatText(PaperA.StudentNum) + "',4,{12},'{0}','{1}',{2},{3},{4},{5},{6},{7},{8},{9},{10},'{11}',{13},'"
+                + SqlFormatText(Global.currentTeacher.Teacher.ID) + "','"
+                + SqlFormatText(Global.currentTeacher.Teacher.FullName) + "','"
                 + DateTime.Now.ToString() + "',false);";
             foreach (BigQuestionItem bigQuestion in bigQuestions)
             {
@@ -469,6 +470,14 @@ namespace FENVELOR.Utility.Recognize
         internal static string SqlText(object value)
         {
             return Convert.ToString(value).Replace("'", "''");
+        }
+
+        /// <summary>
+        /// 转义SQL文本中的单引号，以及格式模板中的花括号
+        /// </summary>
+        internal static string SqlFormatText(object value)
+        {
+            return SqlText(value).Replace("{", "{{").Replace("}", "}}");
         }
 
         /// <summary>

@@ -246,6 +246,14 @@ namespace FENVELOR.Utility.Recognize
 			// Removes the separator left after the last id.
 			IDS = IDS.TrimEnd(',');
 			dr.Close();
+			// Pages go in pairs. An unpaired last page stays at state 1 for the next run, when its
+			// partner has been scanned.
+			if (picList.Count % 2 == 1)
+			{
+				picList.RemoveAt(picList.Count - 1);
+				IDS = string.Join(",", picList.Select(p => p.id));
+				newp = picList.Count > 0;
+			}
 			if (false == newp)
 			{
 				err = "未找到待处理的图片。";
@@ -264,9 +272,8 @@ namespace FENVELOR.Utility.Recognize
 			for (int i = 0; i < picList.Count(); )
 			{
 				string f1 = picList[i].FilePath;
-				// Pages are taken two at a time in id order, so picList must hold an even count;
-				// with an odd count the last page has no partner and indexing i + 1 runs past the
-				// end.
+				// Pages are taken two at a time in id order; picList holds an even count, an
+				// unpaired last page having been left for the next run above.
 				string f2 = picList[i + 1].FilePath;
 				string id1 = picList[i].id;
 				string id2 = picList[i + 1].id;
@@ -331,6 +338,7 @@ namespace FENVELOR.Utility.Recognize
 				};
 				cardItemList.Add(cardItem);
 			}
+			dr.Close();
 
 			bigQuestions.Clear();
 			foreach (e_card_item item in cardItemList)

@@ -192,6 +192,7 @@ namespace FENVELOR.Utility.Recognize
 
                 cardItems.Add(item);
             }
+            reader1.Close();
 
             bigQuestions.Clear();
 
