@@ -101,6 +101,22 @@ namespace FENVELOR.Tests
         }
 
         [Fact]
+        public void FileChosenOnTheSpacesResourceTabIsAnsweredThere()
+        {
+            // The resource tab opens first; the personal tab's page does not exist yet.
+            string file = Path.Combine(TestFolder.Create(), "教案.txt");
+            File.WriteAllText(file, "教案");
+            using (FrmSpace form = new FrmSpace { FormBorderStyle = FormBorderStyle.None })
+            {
+                form.Show();
+                ChromiumWebBrowser web = null;
+                WaitFor(() => (web = SelfCenterTests.Web(form)) != null);
+                SelfCenterTests.OnModal(() => web.CallBoundMethod("dxweb", "dxSelectFile", "fileChosen"), dialog => SelfCenterTests.ChooseFile(dialog, file));
+                Assert.Equal("fileChosen('true','教案.txt')", web.ExecutedScripts.Last());
+            }
+        }
+
+        [Fact]
         public void LookReferenceOpensItsWindow()
         {
             using (FrmResource form = Open())
