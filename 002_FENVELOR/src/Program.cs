@@ -61,18 +61,18 @@ namespace FENVELOR
             {
                 ProgramStarted.Set();
                 IntPtr handle = Program.FindWindow(null, "渡学备课小助手");
-                ShowWindow(handle, 9);
-                SendMessage(handle, 0x0112, 0xF030, 0);
+                ShowWindow(handle, SW_RESTORE);
+                SendMessage(handle, WM_SYSCOMMAND, SC_MAXIMIZE, 0);
                 SetForegroundWindow(handle);
                 return;
             }
-            var registryHandle = BRIRAZO.Utility.RegistryKeys.MouseInstall32bitPath;
-            var registryMouse = BRIRAZO.Utility.RegistryKeys.ScannerMouseInstall32bitPath;
-            FileHelper.AppendLog("registryMouse：" + registryMouse);
+            var mouseKeyPath = BRIRAZO.Utility.RegistryKeys.MouseInstall32bitPath;
+            var mouseInstallerKeyPath = BRIRAZO.Utility.RegistryKeys.ScannerMouseInstall32bitPath;
+            FileHelper.AppendLog("mouseInstallerKeyPath：" + mouseInstallerKeyPath);
             string mouseInstallPath = null;
             try
             {
-                using (var rh = new RegistryHandle(registryHandle))
+                using (var rh = new RegistryHandle(mouseKeyPath))
                 {
                     mouseInstallPath = rh.GetRegistrySubValueBy(Messages.ScannerMouse_MouseInstallPath);
                     GlobalConfig.ScanImageDirectory = rh.GetRegistrySubValueBy(Messages.ScannerMouse_ImageName);
@@ -80,7 +80,7 @@ namespace FENVELOR
 
                 if (string.IsNullOrEmpty(mouseInstallPath))
                 {
-                    using (var rh = new RegistryHandle(registryMouse))
+                    using (var rh = new RegistryHandle(mouseInstallerKeyPath))
                     {
                         mouseInstallPath = rh.GetRegistrySubValueBy("InstallDir");
                         if (!string.IsNullOrEmpty(mouseInstallPath))
@@ -241,24 +241,24 @@ namespace FENVELOR
             CefSharp.Cef.Initialize(settings);
             //资源僵尸m2032解决方案
             Cef.EnableHighDPISupport();
-            var serverHost = "https";
+            var serverScheme = "https";
             try
             {
-                var req2 = new RestRequest("api/v1/test/testapi", Method.GET);
-                BaseEntity<string> rret = RestHelper.Instance
-                    .Execute<BaseEntity<string>>(req2, isErrorToLogin: false);
-                if (rret == null || !rret.IsSuccess)
+                var testRequest = new RestRequest("api/v1/test/testapi", Method.GET);
+                BaseEntity<string> testResult = RestHelper.Instance
+                    .Execute<BaseEntity<string>>(testRequest, isErrorToLogin: false);
+                if (testResult == null || !testResult.IsSuccess)
                 {
                     // A failed secure test keeps https: the server traffic is never downgraded to
                     // plain http.
-                    serverHost = "https";
+                    serverScheme = "https";
                 }
             }
             catch (Exception)
             {
-                serverHost = "https";
+                serverScheme = "https";
             }
-            Global.ServerHost = Global.ServerHost.Replace("https", serverHost);
+            Global.ServerHost = Global.ServerHost.Replace("https", serverScheme);
             Application.Run(new FrmMain());
             System.Environment.Exit(System.Environment.ExitCode);
         }
@@ -364,9 +364,9 @@ namespace FENVELOR
                 {
                     var getRequest = (HttpWebRequest)WebRequest.Create(adUrl);
                     getRequest.AddRange(
-                        streamFile.Length, Convert.ToInt64(
+                        streamFile.Length,
                         ((streamFile.Length + stepSize * 1024 - 1) >= (fileEndPoint - 1)) ?
-                        fileEndPoint - 1 : streamFile.Length + stepSize * 1024 - 1)
+                        fileEndPoint - 1 : streamFile.Length + stepSize * 1024 - 1
                     );
                     var response = getRequest.GetResponse();
                     // 获取剩余需要下载文件的流

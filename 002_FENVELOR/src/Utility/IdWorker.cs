@@ -7,8 +7,8 @@ namespace FENVELOR.Utility
     /// </summary>
     public class IdWorker
     {
-        private long wid;
-        private long dcid;
+        private long workerId;
+        private long datacenterId;
         private long sequence = 0L;
 
         public IdWorker() :
@@ -19,31 +19,31 @@ namespace FENVELOR.Utility
 
         public IdWorker(long workerId, long datacenterId)
         {
-            if (workerId > mwid || workerId < 0)
+            if (workerId > maxWorkerId || workerId < 0)
             {
-                throw new System.ArgumentException(string.Format("worker Id can't be greater than {0}", mwid));
+                throw new System.ArgumentException(string.Format("worker Id can't be greater than {0}", maxWorkerId));
             }
-            if (datacenterId > mdcid || datacenterId < 0)
+            if (datacenterId > maxDatacenterId || datacenterId < 0)
             {
-                throw new System.ArgumentException(string.Format("datacenter Id can't be greater than {0}", mdcid));
+                throw new System.ArgumentException(string.Format("datacenter Id can't be greater than {0}", maxDatacenterId));
             }
 
-            this.wid = workerId;
-            this.dcid = datacenterId;
+            this.workerId = workerId;
+            this.datacenterId = datacenterId;
         }
 
         private const long twepoch = 1483228800000L;
-        private static int wibs = 5;
-        private static int dibs = 5;
-        private static int mwid = -1 ^ (-1 << wibs);
-        private static int mdcid = -1 ^ (-1 << dibs);
+        private static int workerIdBits = 5;
+        private static int datacenterIdBits = 5;
+        private static int maxWorkerId = -1 ^ (-1 << workerIdBits);
+        private static int maxDatacenterId = -1 ^ (-1 << datacenterIdBits);
 
 
-        private static int sbs = 12;
-        private int wids = sbs;
-        private int dids = sbs + wibs;
-        private int tls = sbs + wibs + dibs;
-        private long smask = -1 ^ (-1 << sbs);
+        private static int sequenceBits = 12;
+        private int workerIdShift = sequenceBits;
+        private int datacenterIdShift = sequenceBits + workerIdBits;
+        private int timestampLeftShift = sequenceBits + workerIdBits + datacenterIdBits;
+        private long sequenceMask = -1 ^ (-1 << sequenceBits);
 
         private long lastTimestamp = -1L;
 
@@ -53,7 +53,7 @@ namespace FENVELOR.Utility
         /// <returns></returns>
         public long nextId()
         {
-            lock (lockr)
+            lock (idLock)
             {
                 //毫秒为单位的时间戳
                 long timestamp = timeGen();
@@ -64,7 +64,7 @@ namespace FENVELOR.Utility
                 }
                 if (this.lastTimestamp == timestamp)
                 {
-                    this.sequence = (this.sequence + 1) & smask;
+                    this.sequence = (this.sequence + 1) & sequenceMask;
                     if (this.sequence == 0)
                     {
                         timestamp = NextMillis(lastTimestamp);
@@ -77,7 +77,7 @@ namespace FENVELOR.Utility
 
                 lastTimestamp = timestamp;
 
-                return ((timestamp - twepoch) << tls) | (dcid << dids) | (wid << wids) | sequence;
+                return ((timestamp - twepoch) << timestampLeftShift) | (datacenterId << datacenterIdShift) | (workerId << workerIdShift) | sequence;
             }
         }
         public string nextIds()
@@ -115,7 +115,7 @@ namespace FENVELOR.Utility
         /// <summary>
         /// locked sync
         /// </summary>
-        static object lockr = new object();
+        static object idLock = new object();
 
     }
 }

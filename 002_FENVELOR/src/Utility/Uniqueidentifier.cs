@@ -10,16 +10,16 @@ namespace FENVELOR.Utility
 
         public static string GetUniqueidentifier()
         {
-            IdWorker id;
+            IdWorker worker;
             lock (idWorkerLock)
             {
                 if (idWorker == null)
                 {
                     idWorker = new IdWorker();
                 }
-                id = idWorker;
+                worker = idWorker;
             }
-            return id.nextId().ToString() ?? "";
+            return worker.nextId().ToString() ?? "";
         }
     }
 }
