@@ -107,11 +107,9 @@ namespace FENVELOR.Examination
             }
             public string dxQuestionType(string data)
             {
-                string retval;
                 var dataObj = Newtonsoft.Json.JsonConvert.DeserializeObject(data) as Newtonsoft.Json.Linq.JObject;
                 string StageSubjectId = dataObj["StageSubjectid"].ToString();
-                retval= DBHelper.Instance.JsonQuestionType(StageSubjectId);
-                return retval;
+                return DBHelper.Instance.JsonQuestionType(StageSubjectId);
             }
         }
 
@@ -240,7 +238,7 @@ namespace FENVELOR.Examination
                 string examId = dataObj["examID"].ToString();
                 string examName = dataObj["examName"].ToString();
                 string Content = dataObj["content"].ToString();
-                string psdType = "A4";
+                string paperSize = "A4";
                 // 二维码等图片经 GDI+ 保存，它不转换路径分隔符，故用本机的分隔符
                 string cardDir = Path.Combine(Environment.CurrentDirectory, "card", examId) + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(cardDir))
@@ -280,7 +278,7 @@ namespace FENVELOR.Examination
                 Html2DocxHelper.SaveFile(srcPathHO, txtHO);
 
                 string errMsg="";
-                string pdfName = "";
+                string pageCount = "";
                 SaveFileDialog docxDialog = new SaveFileDialog();
                 docxDialog.RestoreDirectory = true;
                 docxDialog.Title = "请选择要保存的路径";
@@ -288,7 +286,7 @@ namespace FENVELOR.Examination
                 docxDialog.FileName = examName;
                 if (docxDialog.ShowDialog() == DialogResult.OK)
                 {
-                    retval = Html2DocxHelper.Covert2Word(srcPath, srcPathFL, srcPathHE, srcPathHO, docxDialog.FileName, psdType,out errMsg,out pdfName);
+                    retval = Html2DocxHelper.Covert2Word(srcPath, srcPathFL, srcPathHE, srcPathHO, docxDialog.FileName, paperSize,out errMsg,out pageCount);
                     if(!retval)
                     {
                         MessageBox.Show(@"答题卡生成失败!"+errMsg);
@@ -298,7 +296,7 @@ namespace FENVELOR.Examination
                     string reqErrMsg = "";
                     try
                     {
-                        if (!ApiDataHelper.UpdateCardPages(examId, pdfName, out reqErrMsg))
+                        if (!ApiDataHelper.UpdateCardPages(examId, pageCount, out reqErrMsg))
                         {
                             NLogHelper.Error("答题卡页数更新失败：" + reqErrMsg);
                         }
@@ -361,7 +359,7 @@ namespace FENVELOR.Examination
                 Html2DocxHelper.SaveFile(srcPath, Content);
 
                 string errMsg = "";
-                var docxName = "";
+                var pageCount = "";
                 SaveFileDialog docxDialog = new SaveFileDialog();
                 docxDialog.RestoreDirectory = true;
                 docxDialog.Title = "请选择要保存的路径";
@@ -369,7 +367,7 @@ namespace FENVELOR.Examination
                 docxDialog.FileName = examName;
                 if (docxDialog.ShowDialog() == DialogResult.OK)
                 {
-                    retval = Html2DocxHelper.Covert2WordA3(srcPath, docxDialog.FileName, template, out errMsg,out docxName);
+                    retval = Html2DocxHelper.Covert2WordA3(srcPath, docxDialog.FileName, template, out errMsg,out pageCount);
                     if (!retval)
                     {
                         MessageBox.Show(@"答题卡生成失败!" + errMsg);
@@ -379,7 +377,7 @@ namespace FENVELOR.Examination
                     var reqErrMsg = "";
                     try
                     {
-                        if (!ApiDataHelper.UpdateCardPages(examId, docxName, out reqErrMsg))
+                        if (!ApiDataHelper.UpdateCardPages(examId, pageCount, out reqErrMsg))
                         {
                             NLogHelper.Error("答题卡页数更新失败：" + reqErrMsg);
                         }
@@ -435,7 +433,7 @@ namespace FENVELOR.Examination
                 Html2DocxHelper.SaveFile(srcPath, Content);
 
                 string errMsg = "";
-                var docxName = "";
+                var pageCount = "";
                 SaveFileDialog docxDialog = new SaveFileDialog();
                 docxDialog.RestoreDirectory = true;
                 docxDialog.Title = "请选择要保存的路径";
@@ -443,7 +441,7 @@ namespace FENVELOR.Examination
                 docxDialog.FileName = examName;
                 if (docxDialog.ShowDialog() == DialogResult.OK)
                 {
-                    retval = Html2DocxHelper.Covert2WordA3(srcPath, docxDialog.FileName, template, out errMsg,out docxName);
+                    retval = Html2DocxHelper.Covert2WordA3(srcPath, docxDialog.FileName, template, out errMsg,out pageCount);
                     if (!retval)
                     {
                         MessageBox.Show(@"答题卡生成失败!" + errMsg);
@@ -453,7 +451,7 @@ namespace FENVELOR.Examination
                     var reqErrMsg = "";
                     try
                     {
-                        if (!ApiDataHelper.UpdateCardPages(examId, docxName, out reqErrMsg))
+                        if (!ApiDataHelper.UpdateCardPages(examId, pageCount, out reqErrMsg))
                         {
                             NLogHelper.Error("答题卡页数更新失败：" + reqErrMsg);
                         }

@@ -394,13 +394,13 @@ namespace FENVELOR.Resource
         }
 
 
-        private void FrmSpace_Load(object sender, EventArgs e)
+        private void FrmResource_Load(object sender, EventArgs e)
         {
             this.pnlMenus.Top = 0;
             this.pnlMenus.Left = 50;//靠右老师发现有点丑
         }
 
-        private void FrmSpace_Shown(object sender, EventArgs e)
+        private void FrmResource_Shown(object sender, EventArgs e)
         {
             //默认选中资源
             this.btnResource.PerformClick();
@@ -413,18 +413,18 @@ namespace FENVELOR.Resource
             string resourceID = jobject["ID"].ToString();
             string filePath = jobject["FilePath"].ToString();
 
-            string programPath = Path.Combine(Environment.CurrentDirectory, "temp"); //取运行程序当前路径
+            string tempFolder = Path.Combine(Environment.CurrentDirectory, "temp"); //取运行程序当前路径
             //不存在则创建
-            if (!BRIRAZO.Utility.PathOperationHelper.IsExistedBy(programPath))
+            if (!BRIRAZO.Utility.PathOperationHelper.IsExistedBy(tempFolder))
             {
-                BRIRAZO.Utility.PathOperationHelper.CreatePathWith(programPath);
+                BRIRAZO.Utility.PathOperationHelper.CreatePathWith(tempFolder);
             }
             string fileName = Path.GetFileName(filePath);
-            string ClassAlbumFilePath = Path.Combine(programPath, fileName);
-            if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(ClassAlbumFilePath))
+            string localFilePath = Path.Combine(tempFolder, fileName);
+            if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(localFilePath))
             {
                 // A new name in the same folder, with the file's extension.
-                ClassAlbumFilePath = Path.Combine(programPath, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
+                localFilePath = Path.Combine(tempFolder, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
             }
             //下载资源
             //下载完毕之后再进行打开
@@ -437,7 +437,7 @@ namespace FENVELOR.Resource
                     //直接通过URL下载资源
                     using (WebClient client = new WebClient())
                     {
-                        client.DownloadFile(filePath, ClassAlbumFilePath);
+                        client.DownloadFile(filePath, localFilePath);
                     }
                     isSuccess = true;
                 }
@@ -448,7 +448,7 @@ namespace FENVELOR.Resource
             }
             else
             {
-                isSuccess = HuaweiObs.DownloadCoreObject(filePath, ClassAlbumFilePath);
+                isSuccess = HuaweiObs.DownloadCoreObject(filePath, localFilePath);
             }
             if (!isSuccess)
             {
@@ -459,7 +459,7 @@ namespace FENVELOR.Resource
 
             //用系统默认程序打开
             ProcessStartInfo process = new ProcessStartInfo();
-            process.FileName = ClassAlbumFilePath;
+            process.FileName = localFilePath;
             process.Arguments = "";
             try
             {
@@ -567,23 +567,23 @@ namespace FENVELOR.Resource
             string resourceID = jobject["ID"].ToString();
             string filePath = jobject["FilePath"].ToString();
 
-            string programPath = Path.Combine(Environment.CurrentDirectory, "temp"); //取运行程序当前路径
+            string tempFolder = Path.Combine(Environment.CurrentDirectory, "temp"); //取运行程序当前路径
             //不存在则创建
-            if (!BRIRAZO.Utility.PathOperationHelper.IsExistedBy(programPath))
+            if (!BRIRAZO.Utility.PathOperationHelper.IsExistedBy(tempFolder))
             {
-                BRIRAZO.Utility.PathOperationHelper.CreatePathWith(programPath);
+                BRIRAZO.Utility.PathOperationHelper.CreatePathWith(tempFolder);
             }
             string fileName = Path.GetFileName(filePath);
-            string ClassAlbumFilePath = Path.Combine(programPath, fileName);
-            if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(ClassAlbumFilePath))
+            string localFilePath = Path.Combine(tempFolder, fileName);
+            if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(localFilePath))
             {
                 // A new name in the same folder, with the file's extension.
-                ClassAlbumFilePath = Path.Combine(programPath, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
+                localFilePath = Path.Combine(tempFolder, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
             }
             //下载资源
             //下载完毕之后再进行打开
-            var isSuccess = SpaceStorageHelper.Instance.DownLoadMyResourceBy(filePath, ClassAlbumFilePath);
-            var newFilePath = isSuccess ? ClassAlbumFilePath : "";
+            var isSuccess = SpaceStorageHelper.Instance.DownLoadMyResourceBy(filePath, localFilePath);
+            var newFilePath = isSuccess ? localFilePath : "";
 
             //下载失败会返回空字符串
             if (newFilePath.Length == 0)
@@ -689,23 +689,23 @@ namespace FENVELOR.Resource
             string resourceID = jobject["ID"].ToString();
             string filePath = jobject["FilePath"].ToString();
 
-            string programPath = Path.Combine(Environment.CurrentDirectory, "temp"); //取运行程序当前路径
+            string tempFolder = Path.Combine(Environment.CurrentDirectory, "temp"); //取运行程序当前路径
             //不存在则创建
-            if (!BRIRAZO.Utility.PathOperationHelper.IsExistedBy(programPath))
+            if (!BRIRAZO.Utility.PathOperationHelper.IsExistedBy(tempFolder))
             {
-                BRIRAZO.Utility.PathOperationHelper.CreatePathWith(programPath);
+                BRIRAZO.Utility.PathOperationHelper.CreatePathWith(tempFolder);
             }
             string fileName = Path.GetFileName(filePath);
-            string ClassAlbumFilePath = Path.Combine(programPath, fileName);
-            if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(ClassAlbumFilePath))
+            string localFilePath = Path.Combine(tempFolder, fileName);
+            if (BRIRAZO.Utility.FileHelper.IsFileExistedBy(localFilePath))
             {
                 // A new name in the same folder, with the file's extension.
-                ClassAlbumFilePath = Path.Combine(programPath, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
+                localFilePath = Path.Combine(tempFolder, BRIRAZO.Utility.IDHelper.GetGuidString() + Path.GetExtension(filePath));
             }
             //下载资源
             //下载完毕之后再进行打开
-            var isSuccess = SpaceStorageHelper.Instance.DownLoadMyResourceBy(filePath, ClassAlbumFilePath);
-            var newFilePath = isSuccess ? ClassAlbumFilePath : "";
+            var isSuccess = SpaceStorageHelper.Instance.DownLoadMyResourceBy(filePath, localFilePath);
+            var newFilePath = isSuccess ? localFilePath : "";
 
             //下载失败会返回空字符串
             if (newFilePath.Length == 0)
@@ -1095,8 +1095,8 @@ namespace FENVELOR.Resource
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmResource";
             this.Text = "扫描库";
-            this.Load += new System.EventHandler(this.FrmSpace_Load);
-            this.Shown += new System.EventHandler(this.FrmSpace_Shown);
+            this.Load += new System.EventHandler(this.FrmResource_Load);
+            this.Shown += new System.EventHandler(this.FrmResource_Shown);
             this.pnlTop.ResumeLayout(false);
             this.pnlMenus.ResumeLayout(false);
             this.pnlMain.ResumeLayout(false);

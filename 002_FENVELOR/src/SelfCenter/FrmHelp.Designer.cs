@@ -293,7 +293,7 @@ namespace FENVELOR.SelfCenter
             this.Controls.Add(this.pnlTop);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmHelp";
-            this.Load += new System.EventHandler(this.FrmSelfCenter_Load);
+            this.Load += new System.EventHandler(this.FrmHelp_Load);
             this.pnlTop.ResumeLayout(false);
             this.pnlTop.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

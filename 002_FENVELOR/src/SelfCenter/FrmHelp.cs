@@ -264,7 +264,7 @@ namespace FENVELOR.SelfCenter
             (sender as CCWin.SkinControl.SkinButton).BackgroundImage = (sender as CCWin.SkinControl.SkinButton).NormlBack;
         }
 
-        private void FrmSelfCenter_Load(object sender, EventArgs e)
+        private void FrmHelp_Load(object sender, EventArgs e)
         {
             // This builds the browser and shows topic 11 when the form opens.
             this.btnRegister.PerformClick();

@@ -85,17 +85,17 @@ namespace FENVELOR.SelfCenter
             }
             else
             {
-                OpenFileDialog pffd = new OpenFileDialog();
-                pffd.RestoreDirectory = true;
-                pffd.Title = "请选择要上传的资料";
-                pffd.Filter = "excel文件|*.xls;*.xlsx";
-                if (pffd.ShowDialog() == DialogResult.OK)
+                OpenFileDialog fileDialog = new OpenFileDialog();
+                fileDialog.RestoreDirectory = true;
+                fileDialog.Title = "请选择要上传的资料";
+                fileDialog.Filter = "excel文件|*.xls;*.xlsx";
+                if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
                     if (web != null)
                     {
                         // The rows reach the callback the page names, as doChangeUrl's reply does.
                         string callBack = (JsonConvert.DeserializeObject(jsonData) as JObject)["CallBack"].ToString();
-                        string rows = JsonConvert.SerializeObject(Npoi2Excel.ImportExcel(pffd.FileName, 0));
+                        string rows = JsonConvert.SerializeObject(Npoi2Excel.ImportExcel(fileDialog.FileName, 0));
                         web.ExecuteScriptAsync(callBack + "(" + JsonConvert.SerializeObject(rows) + ")");
                     }
                 }
@@ -201,11 +201,11 @@ namespace FENVELOR.SelfCenter
             VoteEntity vote = JsonConvert.DeserializeObject<VoteEntity>(data);
             // The same tmpAzureFile list is passed on every call. This class never clears it.
             vote.Content = SpaceStorageHelper.Instance.UpHmtlStringImage(tmpAzureFile, vote.Content);
-            string nn = JsonConvert.SerializeObject(vote);
+            string voteJson = JsonConvert.SerializeObject(vote);
             // The serialized entity is serialized a second time so it reaches the page as a string
             // literal. Example: cb("{\"Content\":\"...\"}"). The callback therefore receives JSON
             // text, not an object.
-            web.ExecuteScriptAsync(vote.CallBack + "(" + JsonConvert.SerializeObject(nn) + ")");
+            web.ExecuteScriptAsync(vote.CallBack + "(" + JsonConvert.SerializeObject(voteJson) + ")");
         }
 
         List<string> tmpAzureFile = new List<string>();
@@ -236,10 +236,10 @@ namespace FENVELOR.SelfCenter
                 // BRIRAZOInstallPath must hold the full path of the executable. If the value is
                 // missing, GetValue returns null and ToString throws. The folder part is used as
                 // the working directory when launching.
-                string startPath1 = reg.GetValue("BRIRAZOInstallPath").ToString();
+                string exePath = reg.GetValue("BRIRAZOInstallPath").ToString();
                 reg.Close();
-                string exeName = Path.GetFileName(startPath1);
-                string startPath2 = Path.GetDirectoryName(startPath1);
+                string exeName = Path.GetFileName(exePath);
+                string exeDir = Path.GetDirectoryName(exePath);
 
                 #endregion
 
@@ -279,7 +279,7 @@ namespace FENVELOR.SelfCenter
                 {
                     // When the program is not running, the student info goes to it as command-line
                     // parameters. Show command 1 opens it normally.
-                    ShellExecute(IntPtr.Zero, new StringBuilder(@"Open"), new StringBuilder(startPath1), new StringBuilder(schInfo), new StringBuilder(startPath2), 1);
+                    ShellExecute(IntPtr.Zero, new StringBuilder(@"Open"), new StringBuilder(exePath), new StringBuilder(schInfo), new StringBuilder(exeDir), 1);
                 }
                 #endregion
                 #region 如果程序已经运行，直接地址传递数据

@@ -462,7 +462,7 @@ namespace FENVELOR.SelfCenter
             }
         }
 
-        private void FrmVideo_FormClosed(object sender, FormClosedEventArgs e)
+        private void FrmSelfVideo_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (vlcPlayer != IntPtr.Zero)
                 MediaPlayer.MediaPlayer_Stop(vlcPlayer);
@@ -1027,7 +1027,7 @@ namespace FENVELOR.SelfCenter
             this.Controls.Add(this.pnlTop);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmSelfVideo";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmVideo_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmSelfVideo_FormClosed);
             this.Shown += new System.EventHandler(this.FrmSelfVideo_Shown);
             this.pnlTop.ResumeLayout(false);
             this.pnlTop.PerformLayout();
