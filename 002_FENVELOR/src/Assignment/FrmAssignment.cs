@@ -464,10 +464,10 @@ namespace FENVELOR.Assignment
                 this.Invoke(new JsToFormParamCallBack1int(doShengCheng), type);
                 return;
             }
-            // Mode 2 hides the other tabs but loads nothing. btnFerence_Click chooses the page
+            // Mode 2 hides the other tabs but loads nothing. btnShengcheng_Click chooses the page
             // from type.
             InitBtnState(2);
-            btnFerence_Click(type);
+            btnShengcheng_Click(type);
         }
         /// <summary>
         /// 打开批改（1份或作业或批量）
@@ -602,7 +602,7 @@ namespace FENVELOR.Assignment
         /// 作业生成方式选择 1:云平台选卷，2:答题卡，3：错题中心
         /// </summary>
         /// <param name="type"></param>
-        void btnFerence_Click(int type)
+        void btnShengcheng_Click(int type)
         {
             // Returns while the generate tab is already selected. A second doShengCheng with a
             // different type therefore does not switch pages.
@@ -673,11 +673,11 @@ namespace FENVELOR.Assignment
 
             this.btnShengcheng.MouseHover += new EventHandler(btnMouseHover);
             this.btnShengcheng.MouseLeave += new EventHandler(btnMouseLeave);
-            this.btnShengcheng.Click += (object e, EventArgs a) =>
+            this.btnShengcheng.Click += (object sender, EventArgs e) =>
             {
                 // Type 0 matches no case, so this click only changes the selected tab and loads no
                 // page.
-                this.btnFerence_Click(0);
+                this.btnShengcheng_Click(0);
             };
 
             this.btnStudyDoc.MouseHover += new EventHandler(btnMouseHover);

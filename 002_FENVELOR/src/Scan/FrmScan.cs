@@ -172,7 +172,7 @@ namespace FENVELOR.Scan
             /// <returns></returns>
             public void dxCollectionByHW(string data)
             {
-                m_Owner.doCollection2ByHW(data);
+                m_Owner.doCollectionByHW(data);
             }
             /// <summary>
             /// 保存扫描图片
@@ -664,18 +664,18 @@ namespace FENVELOR.Scan
             {
                 return;
             }
-            string sGuid = IDHelper.GetTimeString();
+            string timeString = IDHelper.GetTimeString();
             string path = string.Format(Config.Local_ScanImage, Environment.CurrentDirectory);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
             }
-            string filePath = string.Format(Config.Local_ImageName, path, sGuid);
+            string filePath = string.Format(Config.Local_ImageName, path, timeString);
             FileHelper.CopyFileWith(sFilePath, filePath);
             ScanHelper.Instance.ScanState = 1;
             //解析文件并保存入库
-            BRIRAZO.DB.ScanInfo scanInfo1 = ScanHelper.Instance.getScanInfo(filePath);
-            DBHelper.Instance.InsertScan(scanInfo1);
+            BRIRAZO.DB.ScanInfo scanInfo = ScanHelper.Instance.getScanInfo(filePath);
+            DBHelper.Instance.InsertScan(scanInfo);
             SysLogHelper.UpdateOcrLog();
             //设置菜单栏
             ChangeMenuBar(btnLocal);
@@ -840,7 +840,7 @@ namespace FENVELOR.Scan
             FrmScanPic frmScanPic = new FrmScanPic();
             frmScanPic.LoadPic(data);
             frmScanPic.DesktopBounds = getCurrentBounds();
-            DialogResult result = frmScanPic.ShowDialog();
+            frmScanPic.ShowDialog();
             frmScanPic.Dispose();
         }
 
@@ -893,10 +893,10 @@ namespace FENVELOR.Scan
         {
             try
             {
-                List<BRIRAZO.DB.ScanMy> needFileObs = ScanStorageHelper.Instance.GetMyScanImgesPageBy(int.MaxValue, 0);
-                if (needFileObs.Count > 0 && PageFlag == PageFlagMy)
+                List<BRIRAZO.DB.ScanMy> myScans = ScanStorageHelper.Instance.GetMyScanImgesPageBy(int.MaxValue, 0);
+                if (myScans.Count > 0 && PageFlag == PageFlagMy)
                 {
-                    web.ExecuteScriptAsync(MyScanCallBack, JsonConvert.SerializeObject(needFileObs));
+                    web.ExecuteScriptAsync(MyScanCallBack, JsonConvert.SerializeObject(myScans));
                 }
                 else
                 {
@@ -1092,7 +1092,7 @@ namespace FENVELOR.Scan
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public void doCollection2ByHW(string data)
+        public void doCollectionByHW(string data)
         {
             if (string.IsNullOrEmpty(Global.UserToken))
             {
@@ -1312,8 +1312,7 @@ namespace FENVELOR.Scan
             }
             ScanEntity scan = JsonConvert.DeserializeObject<ScanEntity>(data);
             third_question json = ApiDataHelper.GetThirdQuestionsTopic(scan.ID);
-            var Topic = json.Topic;
-            web.ExecuteScriptAsync(scan.CallBack, JsonConvert.SerializeObject(Topic), JsonConvert.SerializeObject(json.Analysis), JsonConvert.SerializeObject(json.Answer));
+            web.ExecuteScriptAsync(scan.CallBack, JsonConvert.SerializeObject(json.Topic), JsonConvert.SerializeObject(json.Analysis), JsonConvert.SerializeObject(json.Answer));
         }
 
         /// <summary>
@@ -1444,8 +1443,8 @@ namespace FENVELOR.Scan
             {
                 return;
             }
-            string igss = string.Format("{0}{1}", Global.currentTeacher.Teacher.LearningStageID, Global.currentTeacher.Teacher.SubjectID);
-            Global.mBasketContent = DBHelper.Instance.GetBasketContent(igss);
+            string stageSubjectID = string.Format("{0}{1}", Global.currentTeacher.Teacher.LearningStageID, Global.currentTeacher.Teacher.SubjectID);
+            Global.mBasketContent = DBHelper.Instance.GetBasketContent(stageSubjectID);
             if (Global.mBasketContent == null || Global.mBasketContent.Equals("null"))
             {
                 return;
@@ -1792,7 +1791,7 @@ namespace FENVELOR.Scan
             var Size = j["Size"].ToString();
             var Columns = j["Columns"].ToString();
             var CallBack = j["CallBack"].ToString();
-            var fileTemp = Size + ((Columns == "2") ? "2" : "");
+            var templateName = Size + ((Columns == "2") ? "2" : "");
             SaveFileDialog _saveFileDialog = new SaveFileDialog();
             _saveFileDialog.RestoreDirectory = true;
             _saveFileDialog.Title = "请选择要保存的路径";
@@ -1803,11 +1802,11 @@ namespace FENVELOR.Scan
                 web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject("未指定文件，导出失败"));
                 return;
             }
-            string template = string.Format(@"{0}\Templates\ScanWord\{1}.docx", Environment.CurrentDirectory, fileTemp);
-            string templateFile = string.Format(@"{0}\Templates\ScanWord\{1}", Environment.CurrentDirectory, "body.html");
-            Html2DocxHelper.SaveFile(templateFile, Content);
+            string template = string.Format(@"{0}\Templates\ScanWord\{1}.docx", Environment.CurrentDirectory, templateName);
+            string bodyHtmlFile = string.Format(@"{0}\Templates\ScanWord\{1}", Environment.CurrentDirectory, "body.html");
+            Html2DocxHelper.SaveFile(bodyHtmlFile, Content);
             string outMessage = "";
-            if (!Html2DocxHelper.Html2Word(templateFile, _saveFileDialog.FileName, template, out outMessage))
+            if (!Html2DocxHelper.Html2Word(bodyHtmlFile, _saveFileDialog.FileName, template, out outMessage))
             {
                 web.ExecuteScriptAsync(CallBack, JsonConvert.SerializeObject(outMessage));
                 return;

@@ -110,21 +110,21 @@ namespace FENVELOR.Space
             }
             public string dxCloudQuestionFullUrl(string data)
             {
-                BasketQuestion _Q = JsonConvert.DeserializeObject<BasketQuestion>(data);
-                if (_Q.HasPictureTopic)
+                BasketQuestion question = JsonConvert.DeserializeObject<BasketQuestion>(data);
+                if (question.HasPictureTopic)
                 {
-                    _Q.Topic = SpaceStorageHelper.Instance.getCloudFullName(_Q.Topic);
+                    question.Topic = SpaceStorageHelper.Instance.getCloudFullName(question.Topic);
                 }
-                if (_Q.HasPictureAnswer)
+                if (question.HasPictureAnswer)
                 {
-                    _Q.Answer = SpaceStorageHelper.Instance.getCloudFullName(_Q.Answer);
+                    question.Answer = SpaceStorageHelper.Instance.getCloudFullName(question.Answer);
                 }
-                if (_Q.HasPictureAnalysis)
+                if (question.HasPictureAnalysis)
                 {
-                    _Q.Analysis = SpaceStorageHelper.Instance.getCloudFullName(_Q.Analysis);
+                    question.Analysis = SpaceStorageHelper.Instance.getCloudFullName(question.Analysis);
                 }
                 
-                return JsonConvert.SerializeObject(_Q);
+                return JsonConvert.SerializeObject(question);
             }
             public string dxUpdateResourceFile()
             {
@@ -746,7 +746,7 @@ namespace FENVELOR.Space
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     bool bDownFile = SpaceStorageHelper.Instance.DownLoadMyResourceBy(sFilePath, saveFileDialog1.FileName);
-                    string sBottom = bDownFile ? "成功" : "失败";
+                    string sResult = bDownFile ? "成功" : "失败";
                     //更新数据库下载记录               
                     ResourceUseDto useDto = new ResourceUseDto { ResoureID = sID, OperateType = "校内资源下载", OperateResult = bDownFile ?1:0 };
                     try
@@ -756,7 +756,7 @@ namespace FENVELOR.Space
                     catch (Exception )
                     {
                     } 
-                    MessageBox.Show("资源下载" + sBottom);
+                    MessageBox.Show("资源下载" + sResult);
                 }
             }
         }
@@ -834,7 +834,7 @@ namespace FENVELOR.Space
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     bool bDownFile = SpaceStorageHelper.Instance.DownLoadMyResourceBy(sFilePath, saveFileDialog1.FileName);
-                    string sBottom = bDownFile ? "成功" : "失败";
+                    string sResult = bDownFile ? "成功" : "失败";
                     //更新数据库下载记录    
                     ResourceUseDto useDto = new ResourceUseDto { ResoureID = sID, OperateType = "校内资源下载", OperateResult = bDownFile?1:0 };
                     try
@@ -844,7 +844,7 @@ namespace FENVELOR.Space
                     catch (Exception)
                     {
                     }
-                    MessageBox.Show("资源下载" + sBottom);
+                    MessageBox.Show("资源下载" + sResult);
                 }
             }
         }                   

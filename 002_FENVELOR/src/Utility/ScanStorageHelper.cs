@@ -147,14 +147,14 @@ namespace FENVELOR.Utility
             {
                 return string.Empty;
             }
-            var str = StorageHelper.GetSchoolStorageSAS();
-            if (string.IsNullOrEmpty(str))
+            var authStr = StorageHelper.GetSchoolStorageSAS();
+            if (string.IsNullOrEmpty(authStr))
             {
                 return string.Empty;
             }
             //ID_scanimages/2017-01-01-11-23-00.png
             var url = string.Format(Config.Azure_FileUrlWithoutToken, StorageHelper.storageContainer.SchoolStorageAccount, StorageHelper.storageContainer.SchoolContainerName, fileName);
-            return AzureHelper.Instance.GetFileUrl(str, url);
+            return AzureHelper.Instance.GetFileUrl(authStr, url);
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace FENVELOR.Utility
             }
             var txtUrl = new Uri(txtFileName);
             //txt文件如果没有删掉，也删除，但是不返回结果值。
-            var result = AzureHelper.Instance.DeleteBlobBy(authStr, txtUrl);
+            AzureHelper.Instance.DeleteBlobBy(authStr, txtUrl);
             return true;
         }
 
@@ -378,8 +378,7 @@ namespace FENVELOR.Utility
             }
             // The name is built from the current teacher's ID, the fixed folder "scanimages", the
             // file name and the extension. Empty input returns an empty string.
-            var newFileName = string.Format(Config.Local_FileName, Global.currentTeacher.Teacher.ID, "scanimages", fileName, extension);
-            return newFileName;
+            return string.Format(Config.Local_FileName, Global.currentTeacher.Teacher.ID, "scanimages", fileName, extension);
         }
 
         /// <summary>
@@ -412,8 +411,8 @@ namespace FENVELOR.Utility
             {
                 return null;
             }
-            var str = StorageHelper.GetSchoolStorageSAS(); ;
-            if (string.IsNullOrEmpty(str))
+            var authStr = StorageHelper.GetSchoolStorageSAS(); ;
+            if (string.IsNullOrEmpty(authStr))
             {
                 return null;
             }
@@ -424,7 +423,7 @@ namespace FENVELOR.Utility
                 fileName));
             // The SAS is supplied separately, so fileName is a relative blob name inside the
             // school container.
-            return AzureHelper.Instance.GetBlobStreamBy(str, fileUrl);
+            return AzureHelper.Instance.GetBlobStreamBy(authStr, fileUrl);
         }
     }
 }

@@ -788,8 +788,8 @@ namespace FENVELOR.Utility
                 {
                     return htmlString;
                 }
-                string sas = HuaweiObs.getHWSchoolStart();
-                if (string.IsNullOrEmpty(sas))
+                string urlStart = HuaweiObs.getHWSchoolStart();
+                if (string.IsNullOrEmpty(urlStart))
                 {
                     return htmlString;
                 }
@@ -797,7 +797,7 @@ namespace FENVELOR.Utility
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        string cloudUrl = sas + item;
+                        string cloudUrl = urlStart + item;
                         if (!string.IsNullOrEmpty(cloudUrl))
                         {
                             newContent = newContent.Replace(item, cloudUrl);
@@ -825,7 +825,6 @@ namespace FENVELOR.Utility
                 RestSharp.RestRequest request = new RestSharp.RestRequest(FENVELOR.Resources.Resources.Storage_GetMtRefenceToken, RestSharp.Method.GET);
                 var itemJson = RestHelper.Instance.Execute(request);
                 var tokenData = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(itemJson.Content);
-                string tempData = tokenData["Data"].ToString();
                 return Newtonsoft.Json.JsonConvert.SerializeObject(new { endpoint = tokenData["Data"]["UrlPre"].ToString(), token = "?" + tokenData["Data"]["Credentials"].ToString() });
             }
             catch (Exception)
@@ -845,7 +844,6 @@ namespace FENVELOR.Utility
                 RestSharp.RestRequest request = new RestSharp.RestRequest(FENVELOR.Resources.Resources.Storage_GetCloudQuestionToken, RestSharp.Method.GET);
                 var itemJson = RestHelper.Instance.Execute(request);
                 var tokenData = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(itemJson.Content);
-                string tempData = tokenData["Data"].ToString();
                 return Newtonsoft.Json.JsonConvert.SerializeObject(new { endpoint = tokenData["Data"]["UrlPre"].ToString(), token = "?" + tokenData["Data"]["Credentials"].ToString() });
             }
             catch (Exception)
