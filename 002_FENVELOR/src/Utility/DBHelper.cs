@@ -149,9 +149,7 @@ namespace FENVELOR.Utility
 
         public code_learning_stage_subject getCodeLearningStageSubject(int keyValue)
         {
-            var map = dbB.Select<code_learning_stage_subject>("from code_learning_stage_subject where ID==?", keyValue).FirstOrDefault();
-            
-            return map;
+            return dbB.Select<code_learning_stage_subject>("from code_learning_stage_subject where ID==?", keyValue).FirstOrDefault();
         }
 
         public code_tag getCodeTag(string keyValue)
@@ -634,25 +632,25 @@ namespace FENVELOR.Utility
 
         public string JsonStageSubjectAll()
         {
-            var List = this.dbB.Select<code_learning_stage_subject>("from code_learning_stage_subject");
+            var list = this.dbB.Select<code_learning_stage_subject>("from code_learning_stage_subject");
 
-            return JsonConvert.SerializeObject(List.OrderBy(b => b.ID));
+            return JsonConvert.SerializeObject(list.OrderBy(b => b.ID));
         }
 
         public string JsonQuestionDifficalt()
         {
-            var List = this.dbB.Select<code_question_difficalt>("from code_question_difficalt");
+            var list = this.dbB.Select<code_question_difficalt>("from code_question_difficalt");
 
-            return JsonConvert.SerializeObject(List.OrderBy(b => b.ID));
+            return JsonConvert.SerializeObject(list.OrderBy(b => b.ID));
         }
 
         public string JsonQuestionAbility(string StageSubjectid)
         {
 
             // The id is parsed once per row and throws if it is not numeric.
-            var List = this.dbB.Select<code_question_ability>("from code_question_ability").Where(w => w.LearningStageSubjectID == int.Parse(StageSubjectid));
+            var list = this.dbB.Select<code_question_ability>("from code_question_ability").Where(w => w.LearningStageSubjectID == int.Parse(StageSubjectid));
 
-            return JsonConvert.SerializeObject(List);
+            return JsonConvert.SerializeObject(list);
 
         }
 
@@ -702,15 +700,15 @@ namespace FENVELOR.Utility
 
         public string JsonMTBookPublisher(int? areaid, int stageSubjectID)
         {
-            var mtbookVersion = dbB.Select<mt_book>("from mt_book where StageSubjectID==? & flag==?", stageSubjectID, 1);
+            var mtBooks = dbB.Select<mt_book>("from mt_book where StageSubjectID==? & flag==?", stageSubjectID, 1);
 
-            if (mtbookVersion == null || !mtbookVersion.Any())
+            if (mtBooks == null || !mtBooks.Any())
             {
                 return null;
             }
             // Only versions used by at least one flagged book of this stage-subject are listed,
             // ordered by Sort. An empty book list returns null instead of "[]".
-            var list = dbB.Select<mt_bookversion>("from mt_bookversion").Where(s => mtbookVersion.Select(a => a.VersionID).Contains(s.ID)).OrderBy(s => s.Sort);
+            var list = dbB.Select<mt_bookversion>("from mt_bookversion").Where(s => mtBooks.Select(a => a.VersionID).Contains(s.ID)).OrderBy(s => s.Sort);
 
             if (list == null)
             {

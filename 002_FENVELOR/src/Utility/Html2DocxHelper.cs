@@ -62,9 +62,9 @@ namespace FENVELOR.Utility
                 // the conversion with errInfo.
                 downAzureFile(htmlBody);
                 //取得所在的目录
-                string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
+                string htmlDir = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
-                string docxTempFile = filePath + System.IO.Path.GetFileName(docxSavePath).Replace(".", "_temp.");
+                string docxTempFile = htmlDir + System.IO.Path.GetFileName(docxSavePath).Replace(".", "_temp.");
 
                 //创建文件
                 using (wordDoc = WordprocessingDocument.Create(docxTempFile, WordprocessingDocumentType.Document))
@@ -83,11 +83,11 @@ namespace FENVELOR.Utility
                     errInfo = "";
 
                     //生成文档主体
-                    string tempTxtPath = filePath + GetRandNumber() + "body.mht";//临时文件
+                    string tempMhtPath = htmlDir + GetRandNumber() + "body.mht";//临时文件
                     // The body is built first because it is the only required piece. On failure
                     // the using block closes the package and the method returns false, leaving the
                     // half-built temp docx on disk.
-                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempTxtPath, out errInfo);
+                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempMhtPath, out errInfo);
 
                     //如果 文档主体 生成失败
                     if (bodyChunk == null)
@@ -101,7 +101,7 @@ namespace FENVELOR.Utility
 
                     #region 生成页眉部分
                     //生成首页页眉
-                    tempTxtPath = filePath + GetRandNumber() + "headfirst.mht";
+                    tempMhtPath = htmlDir + GetRandNumber() + "headfirst.mht";
                     // Each header is its own part, so each can hold its own alternative-format
                     // part under the same ID.
                     HeaderPart headPartFirst = mainPart.AddNewPart<HeaderPart>(Word_Header_First);
@@ -109,27 +109,27 @@ namespace FENVELOR.Utility
 
                     // A null header chunk is not checked here. Only errInfo records the failure,
                     // and later calls overwrite it.
-                    AltChunk htmlHeadFirstAltChunk = GenerateAltChunk(2, headPartFirst, htmlFirst, tempTxtPath, out errInfo);
+                    AltChunk htmlHeadFirstAltChunk = GenerateAltChunk(2, headPartFirst, htmlFirst, tempMhtPath, out errInfo);
                     headerFirst.AppendChild(htmlHeadFirstAltChunk);
                     //保存
                     headerFirst.Save(headPartFirst);
 
                     //生成奇数页的页眉
-                    tempTxtPath = filePath + GetRandNumber() + "headerodd.mht";
+                    tempMhtPath = htmlDir + GetRandNumber() + "headerodd.mht";
                     HeaderPart headPartOdd = mainPart.AddNewPart<HeaderPart>(Word_Header_Default);
                     Header headerOdd = new Header();
 
-                    AltChunk htmlHeadOddAltChunk = GenerateAltChunk(2, headPartOdd, htmlOdd, tempTxtPath, out errInfo);
+                    AltChunk htmlHeadOddAltChunk = GenerateAltChunk(2, headPartOdd, htmlOdd, tempMhtPath, out errInfo);
                     headerOdd.AppendChild(htmlHeadOddAltChunk);
                     //保存
                     headerOdd.Save(headPartOdd);
 
                     //偶数页的页眉
-                    tempTxtPath = filePath + GetRandNumber() + "headereven.mht";
+                    tempMhtPath = htmlDir + GetRandNumber() + "headereven.mht";
                     HeaderPart headPartEven = mainPart.AddNewPart<HeaderPart>(Word_Header_Even);
                     Header headerEven = new Header();
 
-                    AltChunk htmlHeadEvenAltChunk = GenerateAltChunk(2, headPartEven, htmlEven, tempTxtPath, out errInfo);
+                    AltChunk htmlHeadEvenAltChunk = GenerateAltChunk(2, headPartEven, htmlEven, tempMhtPath, out errInfo);
                     headerEven.AppendChild(htmlHeadEvenAltChunk);
                     //保存
                     headerEven.Save(headPartEven);
@@ -139,19 +139,19 @@ namespace FENVELOR.Utility
                     #region 生成页脚部分
                     // One Footer element is saved into all three footer parts, so first, even and
                     // odd pages show the same footer.
-                    var footerTable = GeneratePageFooterPart();
+                    var footer = GeneratePageFooterPart();
 
                     //首页的页脚
                     FooterPart footPartFirst = mainPart.AddNewPart<FooterPart>(Word_Footer_First);
-                    footerTable.Save(footPartFirst);
+                    footer.Save(footPartFirst);
 
                     //偶数页的页脚
                     FooterPart footPartEven = mainPart.AddNewPart<FooterPart>(Word_Footer_Even);
-                    footerTable.Save(footPartEven);
+                    footer.Save(footPartEven);
 
                     //奇数页的页脚
                     FooterPart footPartOdd = mainPart.AddNewPart<FooterPart>(Word_Footer_Default);
-                    footerTable.Save(footPartOdd);
+                    footer.Save(footPartOdd);
                     #endregion
                 }
 
@@ -168,11 +168,11 @@ namespace FENVELOR.Utility
                 object docxSaveFile = docxSavePath;
                 // The file has already been written by SaveAs2, so closing discards nothing that
                 // is needed.
-                object fileFormat = Word.WdSaveOptions.wdDoNotSaveChanges;
+                object saveChanges = Word.WdSaveOptions.wdDoNotSaveChanges;
                 wordDocNew.SaveAs2(ref docxSaveFile, ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing);
-                wordDocNew.Close(ref fileFormat, ref missing, ref missing);
+                wordDocNew.Close(ref saveChanges, ref missing, ref missing);
 
                 //获取总页数
                 using (WordprocessingDocument wordprocessingDocument = WordprocessingDocument.Open(docxSavePath, false))
@@ -220,7 +220,7 @@ namespace FENVELOR.Utility
             {
                 downAzureFile(htmlBody);
                 //取得所在的目录
-                string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
+                string htmlDir = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
                 File.Copy(templateFile, docxSavePath, true);
 
@@ -234,9 +234,9 @@ namespace FENVELOR.Utility
                     errInfo = "";
 
                     //生成文档主体
-                    string tempTxtPath = filePath + GetRandNumber() + "body.mht";//临时文件
+                    string tempMhtPath = htmlDir + GetRandNumber() + "body.mht";//临时文件
                     // On failure the template copy is left at docxSavePath without the body.
-                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempTxtPath, out errInfo);
+                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempMhtPath, out errInfo);
 
                     //如果 文档主体 生成失败
                     if (bodyChunk == null)
@@ -257,11 +257,11 @@ namespace FENVELOR.Utility
                     ref def_missing, ref def_missing, ref def_missing, ref def_missing);
                 // Word lays out the document to count pages. The Open XML SDK alone cannot
                 // paginate.
-                int fileCount = mwddoc.ComputeStatistics(Word.WdStatistic.wdStatisticPages, ref includeFootnotes);
+                int wordPageCount = mwddoc.ComputeStatistics(Word.WdStatistic.wdStatisticPages, ref includeFootnotes);
                 // The reported count is half of Word's page count, rounded up. For example, 5
                 // pages gives 3 and 4 pages gives 2.
-                int manCount = (int)Math.Ceiling((double)fileCount / 2);
-                pageCount = manCount.ToString();
+                int sheetCount = (int)Math.Ceiling((double)wordPageCount / 2);
+                pageCount = sheetCount.ToString();
 
                 object optional = Type.Missing;
 
@@ -298,7 +298,7 @@ namespace FENVELOR.Utility
             {
                 downAzureFile(htmlBody);
                 //取得所在的目录
-                string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
+                string htmlDir = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
                 File.Copy(templateFile, docxSavePath, true);
 
@@ -312,8 +312,8 @@ namespace FENVELOR.Utility
                     errInfo = "";
 
                     //生成文档主体
-                    string tempTxtPath = filePath + GetRandNumber() + "body.mht";//临时文件
-                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempTxtPath, out errInfo);
+                    string tempMhtPath = htmlDir + GetRandNumber() + "body.mht";//临时文件
+                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempMhtPath, out errInfo);
 
                     //如果 文档主体 生成失败
                     if (bodyChunk == null)
@@ -369,7 +369,7 @@ namespace FENVELOR.Utility
             try
             {
                 //取得所在的目录
-                string filePath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
+                string htmlDir = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
                 //输出文件
                 File.Copy(template, docxSavePath, true);
 
@@ -383,8 +383,8 @@ namespace FENVELOR.Utility
                     errInfo = "";
 
                     //生成文档主体
-                    string tempTxtPath = filePath + GetRandNumber() + "body.mht";//临时文件
-                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempTxtPath, out errInfo);
+                    string tempMhtPath = htmlDir + GetRandNumber() + "body.mht";//临时文件
+                    AltChunk bodyChunk = GenerateAltChunk(1, mainPart, htmlBody, tempMhtPath, out errInfo);
 
                     //如果 文档主体 生成失败
                     if (bodyChunk == null)
@@ -731,7 +731,7 @@ namespace FENVELOR.Utility
         {
             bool isSuccess = false;
             CDO.Message mht = new CDO.MessageClass();
-            ADODB.Stream str = null;
+            ADODB.Stream stream = null;
 
             try
             {
@@ -742,9 +742,9 @@ namespace FENVELOR.Utility
                 // rewritten to local "./" paths end up inside the MHT.
                 mht.CreateMHTMLBody(htmlPath, CDO.CdoMHTMLFlags.cdoSuppressNone, "", "");
 
-                str = mht.GetStream();
+                stream = mht.GetStream();
                 // Any existing file at the target path is overwritten.
-                str.SaveToFile(filePath, ADODB.SaveOptionsEnum.adSaveCreateOverWrite);
+                stream.SaveToFile(filePath, ADODB.SaveOptionsEnum.adSaveCreateOverWrite);
 
                 //重要
                 mht = null;
@@ -759,10 +759,10 @@ namespace FENVELOR.Utility
             finally
             {
                 //关闭流
-                if (str != null)
+                if (stream != null)
                 {
                     // Every exception is swallowed, so a failure shows only as a false return.
-                    str.Close();
+                    stream.Close();
                 }
             }
 
@@ -840,7 +840,7 @@ namespace FENVELOR.Utility
             String htmlText = sr.ReadToEnd();
             sr.Close();
             fs.Close();
-            string badPath = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
+            string htmlDir = System.IO.Path.GetDirectoryName(htmlBody) + "\\";
             // A match runs lazily from the school account's blob address up to the first "racwdl", which
             // covers the query string. Every match must contain "?", or Substring throws and the whole
             // conversion fails.
@@ -854,7 +854,7 @@ namespace FENVELOR.Utility
                 String fileName = System.IO.Path.GetFileName(tempText);
                 // Images are saved next to the HTML with a timestamp prefix, so two images with
                 // the same name do not collide.
-                String filePath = badPath + GetRandNumber() + fileName;
+                String filePath = htmlDir + GetRandNumber() + fileName;
                 ScanStorageHelper.Instance.DownLoadMyImageFile(tempText, filePath);
                 // Replace swaps every occurrence of the same URL, so a repeated URL is downloaded
                 // once and any later match of that text finds nothing left to replace.

@@ -17,7 +17,7 @@ namespace FENVELOR.Utility
         /// <returns>结果DataTable</returns>  
         public static DataTable ImportExcel(string excelPath, int sheetIndex)
         {
-            IWorkbook hssfworkbook = null;
+            IWorkbook workbook = null;
             ISheet sheet;
             DataTable tb = null;
             try
@@ -31,18 +31,18 @@ namespace FENVELOR.Utility
                         switch (extension)
                         {
                             case ".xls":
-                                hssfworkbook = new HSSFWorkbook(fileStream);
+                                workbook = new HSSFWorkbook(fileStream);
                                 break;
                             case ".xlsx":
-                                hssfworkbook = new XSSFWorkbook(fileStream);
+                                workbook = new XSSFWorkbook(fileStream);
                                 break;
                             default:
                                 break;
                         }
                         fileStream.Close();
-                        if (hssfworkbook != null)
+                        if (workbook != null)
                         {
-                            sheet = hssfworkbook.GetSheetAt(sheetIndex);
+                            sheet = workbook.GetSheetAt(sheetIndex);
                             tb = new DataTable();
                             IRow headerRow = sheet.GetRow(sheet.FirstRowNum);
                             int cellCount = headerRow.LastCellNum;
@@ -86,7 +86,7 @@ namespace FENVELOR.Utility
             }
             finally
             {
-                hssfworkbook = null;
+                workbook = null;
                 sheet = null;
             }
         }
