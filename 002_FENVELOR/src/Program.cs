@@ -75,7 +75,7 @@ namespace FENVELOR
                 using (var rh = new RegistryHandle(mouseKeyPath))
                 {
                     mouseInstallPath = rh.GetRegistrySubValueBy(Messages.ScannerMouse_MouseInstallPath);
-                    GlobalConfig.ScanImageDirectory = rh.GetRegistrySubValueBy(Messages.ScannerMouse_ImageName);
+                    GlobalConfig.ScanImageFile = rh.GetRegistrySubValueBy(Messages.ScannerMouse_ImageName);
                 }
 
                 if (string.IsNullOrEmpty(mouseInstallPath))

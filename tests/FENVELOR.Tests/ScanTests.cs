@@ -55,7 +55,7 @@ namespace FENVELOR.Tests
         {
             // the scanner mouse's program puts each scan at this file (a path relative to the working
             // folder), its extension in capitals
-            GlobalConfig.ScanImageDirectory = "mousescan/ScanImage.JPG";
+            GlobalConfig.ScanImageFile = "mousescan/ScanImage.JPG";
             Directory.CreateDirectory("mousescan");
             var scan = new MemoryStream();
             using (var image = new Bitmap(700, 160))
@@ -65,11 +65,11 @@ namespace FENVELOR.Tests
                 g.DrawString("SCAN 2468", new Font(FontFamily.GenericSansSerif, 48), Brushes.Black, 20, 30);
                 image.Save(scan, ImageFormat.Jpeg);
             }
-            File.WriteAllBytes(GlobalConfig.ScanImageDirectory, new byte[scan.Length]);
+            File.WriteAllBytes(GlobalConfig.ScanImageFile, new byte[scan.Length]);
             // the main window starts the watcher on that file
             FrmScan frmScan = OpenScan();
             // the new scan in one write, so that Mono's watcher reports one change
-            using (var file = new FileStream(GlobalConfig.ScanImageDirectory, FileMode.Open, FileAccess.Write))
+            using (var file = new FileStream(GlobalConfig.ScanImageFile, FileMode.Open, FileAccess.Write))
             {
                 file.Write(scan.ToArray(), 0, (int)scan.Length);
             }

@@ -18,6 +18,6 @@ namespace FENVELOR.Profiles
         /// <summary>
         /// 扫描鼠标保存扫描图片的文件
         /// </summary>
-        public static string ScanImageDirectory { get; set; }
+        public static string ScanImageFile { get; set; }
     }
 }

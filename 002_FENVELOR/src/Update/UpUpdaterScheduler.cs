@@ -11,8 +11,8 @@ namespace FENVELOR.Update
 {
     public static class UpUpdaterScheduler
     {
-        private static bool _isDeal = false;
-        private static int _number = 0;
+        private static bool _stopRequested = false;
+        private static int _retryCount = 0;
         private static System.Threading.Thread schedulerThread;
 
         static UpUpdaterScheduler()
@@ -21,7 +21,7 @@ namespace FENVELOR.Update
 
         public static void Stop()
         {
-            _isDeal = true;
+            _stopRequested = true;
         }
 
         public static void Start()
@@ -65,9 +65,9 @@ namespace FENVELOR.Update
             catch (Exception e)
             {
                 NLogHelper.Error(e.Message);
-                if (_number == 3)
+                if (_retryCount == 3)
                     return;
-                _number++;
+                _retryCount++;
                 ExecutingTask();
             }
         }
@@ -98,8 +98,8 @@ namespace FENVELOR.Update
             catch (Exception e)
             {
                 NLogHelper.Error(e.Message);
-                if (_number == 3) return;
-                _number++;
+                if (_retryCount == 3) return;
+                _retryCount++;
                 ExecutingTaskNew();
             }
         }
@@ -136,7 +136,7 @@ namespace FENVELOR.Update
                     return downfinished;
                 }
                 //不断的下载
-                while (!_isDeal)
+                while (!_stopRequested)
                 {
                     HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
                     //根据之前的长度 @但是有可能是10k范围之外的请求

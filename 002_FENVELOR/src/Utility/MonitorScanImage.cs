@@ -7,7 +7,7 @@ using FENVELOR.Resources;
 namespace FENVELOR.Utility
 {
     /// <summary>
-    /// Watches the single scan image file named by GlobalConfig.ScanImageDirectory and copies each
+    /// Watches the single scan image file named by GlobalConfig.ScanImageFile and copies each
     /// new version into a local folder, then raises OnScanImageChanged with the copy's path.
     /// </summary>
     public class MonitorScanImage:IDisposable
@@ -23,15 +23,15 @@ namespace FENVELOR.Utility
         {
             // With no configured scan file the watcher is never started, and the instance stays
             // idle.
-            if (string.IsNullOrEmpty(GlobalConfig.ScanImageDirectory))
+            if (string.IsNullOrEmpty(GlobalConfig.ScanImageFile))
             {
                 return;
             }
             Global.ExistMouse = true;
             ScanHelper.Instance.ScanState = 0;
             _scanImagePath = string.Format(Config.Local_ScanImage, Environment.CurrentDirectory);
-            string StringPath = GetStringPath(GlobalConfig.ScanImageDirectory);
-            string StringFileName = GetStringFileName(GlobalConfig.ScanImageDirectory);
+            string StringPath = GetStringPath(GlobalConfig.ScanImageFile);
+            string StringFileName = GetStringFileName(GlobalConfig.ScanImageFile);
             // The watched directory and file name are both split from the one configured path, so
             // the watcher fires only for that exact file.
             _fileSystemWatcher.Path = StringPath;
@@ -159,7 +159,7 @@ namespace FENVELOR.Utility
                 string _targetFile = string.Format(Config.Local_ImageName, _scanImagePath, IDHelper.GetTimeString());
                 // The copy is taken from the configured path, not from fullPath, which are the
                 // same file because of the filter.
-                FileHelper.CopyFileWith(GlobalConfig.ScanImageDirectory, _targetFile);
+                FileHelper.CopyFileWith(GlobalConfig.ScanImageFile, _targetFile);
                 NLogHelper.Info("扫描完成。");
                 ScanHelper.Instance.ScanState = 1;
                 // 识别文字并存入本地扫描库，扫描窗体随后刷新列表

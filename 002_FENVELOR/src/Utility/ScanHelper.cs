@@ -11,7 +11,7 @@ using System.IO;
 namespace FENVELOR.Utility
 {
     /// <summary>
-    /// 扫描鼠标：扫描程序把每次扫描的图片存到 GlobalConfig.ScanImageDirectory，文字由汉王识别服务识别
+    /// 扫描鼠标：扫描程序把每次扫描的图片存到 GlobalConfig.ScanImageFile，文字由汉王识别服务识别
     /// </summary>
     public class ScanHelper
     {
@@ -31,11 +31,11 @@ namespace FENVELOR.Utility
         /// </summary>
         public string getScanImageFile()
         {
-            if (ScanState != 1 || !File.Exists(GlobalConfig.ScanImageDirectory))
+            if (ScanState != 1 || !File.Exists(GlobalConfig.ScanImageFile))
             {
                 return "";
             }
-            return GlobalConfig.ScanImageDirectory;
+            return GlobalConfig.ScanImageFile;
         }
 
         /// <summary>
