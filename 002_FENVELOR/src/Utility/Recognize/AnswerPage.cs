@@ -554,7 +554,7 @@ namespace FENVELOR.Utility.Recognize
         /// </summary>
         private bool GetRectLR()
         {
-            int MinWH = 150;
+            int MinArea = 150;
             int WidthMax = 31;
             int HeightMax = 20;
             double WHMin = 1.1;
@@ -573,7 +573,7 @@ namespace FENVELOR.Utility.Recognize
                         {
                             if (rc.Width > (rc.Height * WHMin) && rc.Width < (rc.Height * WHMax))
                             {
-                                if (rc.Width * rc.Height > MinWH && rc.Top > TopBottom && rc.Top < (map.Height - 100))
+                                if (rc.Width * rc.Height > MinArea && rc.Top > TopBottom && rc.Top < (map.Height - 100))
                                 {
                                     TempRect.Add(rc);
                                 }
@@ -609,7 +609,7 @@ namespace FENVELOR.Utility.Recognize
                         {
                             if (rc.Width > (rc.Height * WHMin) && rc.Width < (rc.Height * WHMax))
                             {
-                                if (rc.Width * rc.Height > MinWH && rc.Top > TopBottom && rc.Top < (map.Height - 100))
+                                if (rc.Width * rc.Height > MinArea && rc.Top > TopBottom && rc.Top < (map.Height - 100))
                                 {
                                     TempRect.Add(rc);
                                 }
@@ -776,25 +776,23 @@ namespace FENVELOR.Utility.Recognize
 
             // Filled marks are only accepted strictly inside the four mark boxes, with a 5 px
             // margin on each side. This keeps the side marks themselves out.
-            int LTet = RectLeft[Fid].Right >= RectLeft[Tid].Right ? RectLeft[Fid].Right : RectLeft[Tid].Right;
-            int J3XMin = (int)(LTet + 5);
+            int leftMarksRight = RectLeft[Fid].Right >= RectLeft[Tid].Right ? RectLeft[Fid].Right : RectLeft[Tid].Right;
+            int xMin = leftMarksRight + 5;
 
-            int RetLeft2 = RectRight[Fid].Left;
-            int Get1 = RetLeft2 >= RectRight[Tid].Left ? RectRight[Tid].Left : RectRight[Fid].Left;
-            int J3XMax = (int)(Get1 - 5);
+            int rightMarksLeft = RectRight[Fid].Left >= RectRight[Tid].Left ? RectRight[Tid].Left : RectRight[Fid].Left;
+            int xMax = rightMarksLeft - 5;
 
-            int GetTop = RectLeft[Fid].Top >= RectRight[Fid].Top ? RectRight[Fid].Top : RectLeft[Fid].Top;
-            int J3YMin = (int)(GetTop - 5);
+            int marksTop = RectLeft[Fid].Top >= RectRight[Fid].Top ? RectRight[Fid].Top : RectLeft[Fid].Top;
+            int yMin = marksTop - 5;
 
-            int LBet = RectLeft[Tid].Bottom >= RectRight[Tid].Bottom ? RectLeft[Tid].Bottom : RectRight[Tid].Bottom;
-            int J3YMax = (int)(LBet + 5);
+            int marksBottom = RectLeft[Tid].Bottom >= RectRight[Tid].Bottom ? RectLeft[Tid].Bottom : RectRight[Tid].Bottom;
+            int yMax = marksBottom + 5;
 
             
             List<Rectangle> JudgeChildRec = new List<Rectangle>();
-                JudgeChildRec = new List<Rectangle>();
                 foreach (Rectangle crc in RectAll)
                 {
-                    if (crc.Left > J3XMin && crc.Right < J3XMax && crc.Bottom > J3YMin && crc.Top < J3YMax)
+                    if (crc.Left > xMin && crc.Right < xMax && crc.Bottom > yMin && crc.Top < yMax)
                     {
                         // Boxes under 8 px tall are grown to 8 px around their centre, so a thin
                         // mark can still cover the option point.
@@ -819,7 +817,7 @@ namespace FENVELOR.Utility.Recognize
             {
                 string opt = "";
                 bool isFind = false;
-                int outJ = -1;
+                int questionNum = -1;
                 for (int i = 0; i < 21; i++)
                 {
                     for (int j = 0; j < optionCount; j++)
@@ -835,7 +833,7 @@ namespace FENVELOR.Utility.Recognize
                                 j = (j + 1) % 2;
                             }
                             opt = j.ToString();
-                            outJ = i;
+                            questionNum = i;
                             isFind = true;
                             break;
                         }
@@ -847,10 +845,10 @@ namespace FENVELOR.Utility.Recognize
                 {
                     // Columns 0 to 9 become question numbers 1 to 10. Column indexes 10 and above
                     // keep their own value.
-                    if (outJ < 10)
-                        outJ++;
-                    ans += outJ + ",";
-                    AddAnswer(outJ, opt);
+                    if (questionNum < 10)
+                        questionNum++;
+                    ans += questionNum + ",";
+                    AddAnswer(questionNum, opt);
                 }
             }
 
@@ -1138,8 +1136,8 @@ namespace FENVELOR.Utility.Recognize
 
         mappoint[0] = new PointF(0, 0);
         mappoint[1] = new PointF(buJd, 0);
-        mappoint[2] = new PointF(0, 54);
-        mappoint[3] = new PointF(buJd, 54);
+        mappoint[2] = new PointF(0, HEIGHT_ROW);
+        mappoint[3] = new PointF(buJd, HEIGHT_ROW);
 
         Mat map_matrix = CvInvoke.GetPerspectiveTransform(pointfs, mappoint);
         CvInvoke.WarpPerspective(rgbMap, udst, map_matrix, size, Inter.Linear, Warp.Default, BorderType.Constant);  //透视变换部分，将平面转换到3D坐标下
@@ -1185,14 +1183,13 @@ namespace FENVELOR.Utility.Recognize
                 points[1, 1].Y = maxY;
 
         }
-        // Despite the names, Height1/2 are horizontal spans and Width1/2 vertical spans. The
-        // larger of each pair is used, so the warp never shrinks the area.
-        int Height1 = (int)(points[0, 1].X - points[0, 0].X);
-        int Height2 = (int)(points[1, 1].X - points[1, 0].X);
-        int Width1 = (int)(points[1, 0].Y - points[0, 0].Y);
-        int Width2 = (int)(points[1, 1].Y - points[0, 1].Y);
-        size.Width = Height1 > Height2 ? Height1 : Height2;
-        size.Height = Width1 > Width2 ? Width1 : Width2;
+        // The larger of each pair is used, so the warp never shrinks the area.
+        int Width1 = (int)(points[0, 1].X - points[0, 0].X);
+        int Width2 = (int)(points[1, 1].X - points[1, 0].X);
+        int Height1 = (int)(points[1, 0].Y - points[0, 0].Y);
+        int Height2 = (int)(points[1, 1].Y - points[0, 1].Y);
+        size.Width = Width1 > Width2 ? Width1 : Width2;
+        size.Height = Height1 > Height2 ? Height1 : Height2;
         pointfs[0] = points[0, 0];
         pointfs[1] = points[0, 1];
         pointfs[2] = points[1, 0];

@@ -338,14 +338,14 @@ namespace FENVELOR.Utility.Recognize
         public MaterialScore(Bitmap mapSrc, string fileName,bool savefile)
         {
             Image<Bgr, Byte> colorLayer = new Image<Bgr, Byte>(mapSrc);
-            Image<Gray, Byte> dilatedLayer = colorLayer.Convert<Gray, Byte>();
+            Image<Gray, Byte> grayLayer = colorLayer.Convert<Gray, Byte>();
             colorLayer.Dispose();
-            imgOtsu = dilatedLayer.CopyBlank();
+            imgOtsu = grayLayer.CopyBlank();
             // Adaptive Gaussian threshold over a 29-pixel neighbourhood with offset 2. Pixels
             // darker than their local mean become 0, so ink is always Intensity 0 in everything
             // below.
-            CvInvoke.AdaptiveThreshold(dilatedLayer, imgOtsu, 255, AdaptiveThresholdType.GaussianC, ThresholdType.Binary, 29, 2);
-            dilatedLayer.Dispose();
+            CvInvoke.AdaptiveThreshold(grayLayer, imgOtsu, 255, AdaptiveThresholdType.GaussianC, ThresholdType.Binary, 29, 2);
+            grayLayer.Dispose();
             if (savefile)
             {
                 imgOtsu.Save(fileName);

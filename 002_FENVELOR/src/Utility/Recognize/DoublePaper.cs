@@ -216,16 +216,16 @@ namespace FENVELOR.Utility.Recognize
                             if (AnswerPages[pageid].FlagCount - AnswerPages[pageid].FlagID >= 2)
                             {
 
-                                string introcime;
+                                string answerFile;
 
-                                AnswerPages[pageid].CutChoose(big.OptionCount, c, big.QuestionCategory, out ss,out introcime);
-                                big.AnswerFiles.Add(introcime);
+                                AnswerPages[pageid].CutChoose(big.OptionCount, c, big.QuestionCategory, out ss,out answerFile);
+                                big.AnswerFiles.Add(answerFile);
 
                                 foreach (var s in ss)
                                 {
                                     big.SmallQuestions[sindex].AnswerVal = s;
                                     //2021-7-13  答题卡也传
-                                    big.SmallQuestions[sindex].AnswerFiles.Add(introcime);
+                                    big.SmallQuestions[sindex].AnswerFiles.Add(answerFile);
                                     if (string.IsNullOrEmpty(s))
                                     {
                                         // -1 marks a choice that could not be read. It is not
@@ -258,24 +258,24 @@ namespace FENVELOR.Utility.Recognize
                         // If fewer than two flags remain on this page, the essay answer runs onto
                         // the following pages. Those pages are cut with CutMaterialEnd, with a
                         // part counter that starts at 2.
-                        bool optionInList = (AnswerPages[pageid].FlagCount - AnswerPages[pageid].FlagID) > 1;
-                        bool pageInList = pageid == (AnswerPages.Count - 1);
-                        bool colInList = colcount == (AllCount - 1);
+                        bool hasNext = (AnswerPages[pageid].FlagCount - AnswerPages[pageid].FlagID) > 1;
+                        bool lastPage = pageid == (AnswerPages.Count - 1);
+                        bool lastQuestion = colcount == (AllCount - 1);
 
 
                         if (AnswerPages[pageid].FlagCount - AnswerPages[pageid].FlagID >= 1)
                         {
-                            string introAndFile;
+                            string answerFile;
                             // colcount is increased before the call, so CutMaterial gets the
                             // 1-based position of this question among all small questions.
-                            AnswerPages[pageid].CutMaterial(colcount = colcount + 1, big.SmallQuestions[sindex].Score, big.SmallQuestions[sindex].IsHalf, optionInList, pageInList, colInList, out err, out score,out introAndFile);
+                            AnswerPages[pageid].CutMaterial(colcount = colcount + 1, big.SmallQuestions[sindex].Score, big.SmallQuestions[sindex].IsHalf, hasNext, lastPage, lastQuestion, out err, out score,out answerFile);
 
                             big.SmallQuestions[sindex].ActualScore = score;
                             big.SmallQuestions[sindex].ErrorInfo = err;
 
-                            big.SmallQuestions[sindex].AnswerFiles.Add(introAndFile);
+                            big.SmallQuestions[sindex].AnswerFiles.Add(answerFile);
 
-                            if (!optionInList)
+                            if (!hasNext)
                             {
                                 int count = 2;
                                 bool isend=true;
@@ -283,8 +283,8 @@ namespace FENVELOR.Utility.Recognize
                                 {
                                     pageid++;
                                     isend=AnswerPages[pageid].FlagCount==0;
-                                    AnswerPages[pageid].CutMaterialEnd(colcount,count++,isend,colInList,out introAndFile);
-                                    big.SmallQuestions[sindex].AnswerFiles.Add(introAndFile);
+                                    AnswerPages[pageid].CutMaterialEnd(colcount,count++,isend,lastQuestion,out answerFile);
+                                    big.SmallQuestions[sindex].AnswerFiles.Add(answerFile);
                                 }while(isend);
                             }
 

@@ -430,7 +430,7 @@ namespace FENVELOR.Utility.Recognize
 				}
 			}
 
-			int pi = 0;
+			int flagCount = 0;
 			int essay = 0;
 			foreach (BigQuestionItem bq in bigQuestions)
 			{
@@ -438,24 +438,24 @@ namespace FENVELOR.Utility.Recognize
 				{
 					// Choice and judgement groups add two regions for every twenty sub-questions,
 					// rounded up: 21 items give ceil(21/20)*2 = 4, and an empty group adds 0.
-					pi += (int)Math.Ceiling((double)bq.SmallQuestions.Count() / 20) * 2;
+					flagCount += (int)Math.Ceiling((double)bq.SmallQuestions.Count() / 20) * 2;
 				}
 				else if (bq.QuestionCategory == "essay" || bq.QuestionCategory == "material")
 				{
-					pi += bq.SmallQuestions.Count();
+					flagCount += bq.SmallQuestions.Count();
 					essay = 1;
 				}
 				else if (bq.QuestionCategory == "fill")
 				{
 					// Fill groups add one region per two items, rounded up: 5 items give ceil(5/2)
 					// = 3.
-					pi += (int)Math.Ceiling((double)bq.SmallQuestions.Count() / 2);
+					flagCount += (int)Math.Ceiling((double)bq.SmallQuestions.Count() / 2);
 				}
 			}
 
 			// Any essay or material group adds one extra region in total, no matter how many such
 			// groups there are.
-			pi += essay;
+			flagCount += essay;
 
 			smallQuestions = 0;
 			foreach (BigQuestionItem item in bigQuestions)
@@ -463,8 +463,7 @@ namespace FENVELOR.Utility.Recognize
 				smallQuestions += item.SmallQuestions.Count;
 			}
 
-			int cardFlag =  pi;
-			return cardFlag;
+			return flagCount;
 		}
 	}
 

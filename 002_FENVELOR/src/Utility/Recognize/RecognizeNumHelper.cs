@@ -77,24 +77,24 @@ namespace FENVELOR.Utility.Recognize
         #region 私有函数
         private void RecognizeStudent()
         {
-            List<string> words = new List<string>();
-            List<string> words1 = new List<string>();
+            List<string> sqls = new List<string>();
+            List<string> scoreSqls = new List<string>();
 
             doublePaper.RecognizeStudent(bigQuestions, smallQuestions,StudentNum);
 
             // Both images get the final State and their file path, which may have changed if the
             // sides were swapped.
             string sql = string.Format("update OriginalPic set State={0},FilePath='{1}' where id={2};", doublePaper.State, DoublePaper.SqlText(doublePaper.PaperA.PaperFile), doublePaper.PaperA.PaperID);
-            words.Add(sql);
+            sqls.Add(sql);
             sql = string.Format("update OriginalPic set State={0},FilePath='{1}'  where id={2};", doublePaper.State, DoublePaper.SqlText(doublePaper.PaperB.PaperFile), doublePaper.PaperB.PaperID);
-            words.Add(sql);
+            sqls.Add(sql);
 
             // Failures 3, 4 and 5 set the student back to StudentState 2. State 9 (already scored)
             // changes only the OriginalPic rows.
             if (doublePaper.State == 3 || doublePaper.State == 4 || doublePaper.State == 5)
             {
                 sql = string.Format("update ScanPic set StudentState={0} where ExamID='{1}' and StudentNum='{2}';", 2, DoublePaper.SqlText(ExamID), DoublePaper.SqlText(doublePaper.PaperA.StudentNum));
-                words.Add(sql);
+                sqls.Add(sql);
             }
             else if (doublePaper.State == 6)
             {
@@ -106,15 +106,15 @@ namespace FENVELOR.Utility.Recognize
                 if (Papers == 2)
                 {
                     sql = String.Format("update ScanPic set StudentState={0},Score={1},Page1='{2}',Page2='{3}' where ExamID='{4}' and StudentNum='{5}';", State, doublePaper.TotalScore, DoublePaper.SqlText(doublePaper.PaperA.PaperFile), DoublePaper.SqlText(doublePaper.PaperB.PaperFile), DoublePaper.SqlText(ExamID), DoublePaper.SqlText(doublePaper.PaperA.StudentNum));
-                    words.Add(sql);
+                    sqls.Add(sql);
                 }
-                words1 = doublePaper.getScoreSQL();
-                words.AddRange(words1);
+                scoreSqls = doublePaper.getScoreSQL();
+                sqls.AddRange(scoreSqls);
             }
 
-            AccessHelper.ExecuteWithTransaction(words.ToArray());
-            words.Clear();
-            words1.Clear();
+            AccessHelper.ExecuteWithTransaction(sqls.ToArray());
+            sqls.Clear();
+            scoreSqls.Clear();
         }
         
         /// <summary>
