@@ -26,16 +26,16 @@ namespace FENVELOR.Utility
                     string pass = "1";
                     // Engine Type=5 makes Jet write an Access 2000 (Jet 4.0) format file. The
                     // password given here becomes the database password stored in the file.
-                    string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + dataPath + ";Jet OLEDB:Database Password=" + pass + ";" + "Jet OLEDB:Engine Type=5";
+                    string createConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + dataPath + ";Jet OLEDB:Database Password=" + pass + ";" + "Jet OLEDB:Engine Type=5";
                     // Catalog.Create writes the empty database file to dataPath. No tables exist
                     // until the Append calls below.
-                    accessObj.Create(strcon);
+                    accessObj.Create(createConnStr);
 
-                    string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dataPath + ";Jet OLEDB:Database Password=" + pass + ";";
+                    string openConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dataPath + ";Jet OLEDB:Database Password=" + pass + ";";
                     // A separate open connection is assigned to the catalog so that the following
                     // table and key definitions go to the new file. The -1 is the
                     // unspecified-options value.
-                    objADOConnection.Open(strCon, null, null, -1);
+                    objADOConnection.Open(openConnStr, null, null, -1);
                     // Every ParentCatalog assignment below depends on this connection.
                     // Provider-specific column properties such as AutoIncrement and Nullable can
                     // be set only once a column or table is tied to a catalog.
