@@ -580,7 +580,6 @@ namespace FENVELOR.Utility
             //统一大写
             paperSize = paperSize.ToUpper();
 
-            bool isLandscape = isHorizontal;
             // Sizes are in twentieths of a point and given as width x height in landscape. Unknown
             // paper names fall back to these defaults.
             UInt32Value width = 15840, height = 12240;
@@ -609,7 +608,7 @@ namespace FENVELOR.Utility
             }
 
             // For portrait the values are swapped. A4 becomes width 11905 and height 16840.
-            if (!isLandscape)
+            if (!isHorizontal)
             {
                 //如果不 横向
                 UInt32Value tempValue = width;
@@ -618,7 +617,7 @@ namespace FENVELOR.Utility
             }
             pageSize.Width = width;
             pageSize.Height = height;
-            pageSize.Orient = new EnumValue<PageOrientationValues>(isLandscape ? PageOrientationValues.Landscape : PageOrientationValues.Portrait);
+            pageSize.Orient = new EnumValue<PageOrientationValues>(isHorizontal ? PageOrientationValues.Landscape : PageOrientationValues.Portrait);
             pageMargin.Top = marginTopBottom;
             pageMargin.Bottom = marginTopBottom;
             pageMargin.Left = marginLeft;
