@@ -32,20 +32,20 @@ namespace BRIRAZO.Utility
         }
 
         // 用于 Upload 文件类型 处理 
-        public static string getContentType(string sKey)
+        public static string getContentType(string fileName)
         {
             // The extension keeps its leading dot, so it is stripped before lookup; a name with no
             // extension yields an empty key and falls to the default.
-            string sContentType = Path.GetExtension(sKey.ToLower());
-            sContentType = sContentType.Replace(".", "");
+            string extension = Path.GetExtension(fileName.ToLower());
+            extension = extension.Replace(".", "");
             // Filled on first use, under a lock: a second call waits until the table is full.
             lock (_ExtConfig)
             {
                 if (_ExtConfig.Count == 0) Initialize();
             }
-            if (_ExtConfig.ContainsKey(sContentType))
+            if (_ExtConfig.ContainsKey(extension))
             {
-                return _ExtConfig[sContentType];
+                return _ExtConfig[extension];
             }
             else
             {

@@ -289,8 +289,7 @@ namespace BRIRAZO.Utility
             {
                 return "";
             }
-            string[] htmlStringArr = htmlStringList.ToArray();
-            return string.Join("", htmlStringArr);
+            return string.Join("", htmlStringList);
         }
 
         /// <summary>
